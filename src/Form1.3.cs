@@ -312,7 +312,7 @@ namespace TK_2_Configurator
             toolStripComboBox_Lenguage.SelectedIndex = index;
             // The flag file must exist next to the executable, because Image.FromFile throws
             // FileNotFoundException otherwise.
-            string FileName = path + "\\" + FileNameFlag[index];
+            string FileName = Path.Combine(path, FileNameFlag[index]);
             toolStripMenuItem_Lenguage.Image = Image.FromFile(FileName);
 
             comboBox_Protocol1.Items.Clear();
@@ -512,7 +512,7 @@ namespace TK_2_Configurator
             {
                 index = 0;
             }
-            string FileName = path + "\\" + FileNameFlag[index];
+            string FileName = Path.Combine(path, FileNameFlag[index]);
             toolStripMenuItem_Lenguage.Image = Image.FromFile(FileName);
             ChoiceLenguage(index);
         }
@@ -524,7 +524,7 @@ namespace TK_2_Configurator
             {
                 index = 0;
             }
-            string FileName = path + "\\" + FileNameFlag[index];
+            string FileName = Path.Combine(path, FileNameFlag[index]);
             toolStripMenuItem_Lenguage.Image = Image.FromFile(FileName);
             ChoiceLenguage(index);
         }
