@@ -84,7 +84,7 @@ namespace TK_2_Configurator
         {
             this.Text = FindDictionaryString(this.AccessibleDescription);
             label_Program.Text = FindDictionaryString("Program") + ": " + Application.ProductName + ", "
-                + FindDictionaryString("Version") + " " + Application.ProductVersion;
+                + FindDictionaryString("Version") + " " + typeof(AboutProgrammForm).Assembly.GetName().Version;
             label_Windows.Text = FindDictionaryString("Operating system") + ": " + WindowsName;
             // Rows without a type are the empty rows of the register map's serial table.
             label_Serial.Text = "";
