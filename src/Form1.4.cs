@@ -652,10 +652,10 @@ namespace TK_2_Configurator
         private string ReadDataCom(int AdrDevice, string Index, string SubIndex, string dlina, string TypeData)
         {
             // Sends one read request for Index and SubIndex to AdrDevice over serialPort1. It
-            // returns the formatted reply, or an empty string when the port fails or no reply
+            // returns the formatted reply, or "XXXX" when the port fails or no reply
             // echoes the request header. ErrorReadCOM is reset here, so callers see only this
             // call's outcome.
-            string s = "";
+            string s = "XXXX";
             ErrorReadCOM = false;
 
             byte STX = 0x01;
@@ -723,7 +723,7 @@ namespace TK_2_Configurator
             {
                 // The port is opened on the first call and left open for later calls. If opening
                 // fails, the loop below makes all ten passes without writing or waiting, and the
-                // call returns an empty string.
+                // call returns "XXXX".
                 if (!serialPort1.IsOpen) serialPort1.Open();
             }
             catch (Exception ee1)
@@ -754,7 +754,7 @@ namespace TK_2_Configurator
                     {
                         string err1 = "" + ee1.Message;
                         // ErrorReadCOM is not cleared inside the loop. A write timeout on any
-                        // attempt therefore makes the whole call return an empty string, even if a
+                        // attempt therefore makes the whole call return "XXXX", even if a
                         // later attempt gets a matching reply.
                         ErrorReadCOM = true;
                     }
@@ -762,7 +762,7 @@ namespace TK_2_Configurator
                 }
                 else
                 {
-                    s = "";
+                    s = "XXXX";
                     ErrorReadCOM = true;
                 }
 
@@ -777,7 +777,7 @@ namespace TK_2_Configurator
                     for (int i1 = 0; i1 < TstringBuff1.Length; i1++) TstringBuff1[i1] = 0x01;
                     serialPort1.ReadTimeout = 500;
 
-                    serialPort1.Read(TstringBuff1, 0, TstringBuff1.Length);
+                    if (TstringBuff1.Length > 0) serialPort1.Read(TstringBuff1, 0, TstringBuff1.Length);
 
                     strOS1 = System.Text.Encoding.ASCII.GetString(TstringBuff1);
 
@@ -813,7 +813,7 @@ namespace TK_2_Configurator
                 }
                 else
                 {
-                    s = "";
+                    s = "XXXX";
                     ErrorReadCOM = true;
                 }
             }
@@ -841,7 +841,7 @@ namespace TK_2_Configurator
                 }
                 else
                 {
-                    s = "";
+                    s = "XXXX";
                 }
             }
             return s;
@@ -922,8 +922,8 @@ namespace TK_2_Configurator
             catch { sl = 4; }
 
             // A reply of exactly four characters moves the probe to the other address, 1 or 20. A
-            // longer reply keeps ad. Anything shorter, including the empty string from a port
-            // error or a header mismatch, gives 0.
+            // longer reply keeps ad, and anything shorter gives 0. A port error or a header
+            // mismatch gives "XXXX", which counts as four characters.
             if (sl == 4 & ad == 1) ss = 20;
             else if (sl == 4 & ad == 20) ss = 1;
             else if (sl > 4 & ad == 1) ss = 1;

@@ -177,7 +177,7 @@ namespace TK_2_Configurator
                         
                         serialPort1.ReadTimeout = 500;
 
-                        serialPort1.Read(SS, 0, SS.Length);
+                        if (SS.Length > 0) serialPort1.Read(SS, 0, SS.Length);
 
                         string SSf = System.Text.Encoding.ASCII.GetString(SS);
 

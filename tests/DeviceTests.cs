@@ -18,13 +18,18 @@ namespace Tests
     public class DeviceTests : IDisposable
     {
         const string Port = "/dev/ttyUSB0";
-        readonly Process line;
+        Process line;
 
-        public DeviceTests()
+        public DeviceTests() => StartLine(1);
+
+        /// <summary>Starts the line with the stand-in answering at the given device address.</summary>
+        void StartLine(int address)
         {
             string root = Output;
             while (!File.Exists(Path.Combine(root, "stubs", "device.sh"))) root = Path.GetDirectoryName(root);
-            line = Process.Start(new ProcessStartInfo("bash", Path.Combine(root, "stubs", "device.sh")) { UseShellExecute = false });
+            var start = new ProcessStartInfo("bash", Path.Combine(root, "stubs", "device.sh")) { UseShellExecute = false };
+            start.EnvironmentVariables["DEVICE_ADDRESS"] = address.ToString();
+            line = Process.Start(start);
             for (int i = 0; i < 200 && !File.Exists(Port); i++) Thread.Sleep(100);
         }
 
@@ -109,10 +114,28 @@ namespace Tests
         {
             var form = OpenOnPort();
             StopLine();
+            ExpectErrorOnReadAndWrite(form, true);
+        }
+
+        /// <summary>The program's device address is 1; a device at address 2 never answers it.</summary>
+        [Fact]
+        public void DeviceThatNeverAnswers_EndsReadAndWriteWithTheErrorStatus()
+        {
+            StopLine();
+            StartLine(2);
+            ExpectErrorOnReadAndWrite(OpenOnPort(), false);
+        }
+
+        /// <summary>
+        /// Read and Write each end in the red error status and leave the fields as they were; a
+        /// port that cannot be opened also shows a box on the read.
+        /// </summary>
+        static void ExpectErrorOnReadAndWrite(Form1 form, bool portBoxOnRead)
+        {
             var status = Get<Label>(form, "label_Information");
             string ip = Box(form, "textBox_IP1").Text;
 
-            Assert.NotEmpty(Answering(() => Click(form, "toolStripButton_Load_Configuration")));
+            Assert.Equal(portBoxOnRead, Answering(() => Click(form, "toolStripButton_Load_Configuration")).Any());
             Assert.Equal("Reading of a configuration of the device. Error.", status.Text);
             Assert.Equal(Color.Red, status.BackColor);
             Assert.Equal(ip, Box(form, "textBox_IP1").Text);
@@ -121,6 +144,7 @@ namespace Tests
             Assert.NotEmpty(Answering(() => Click(form, "toolStripButton_WriteConfiguration")));
             Assert.Equal("Write of a configuration in CIE. Error.", status.Text);
             Assert.Equal(Color.Red, status.BackColor);
+            Assert.Equal(ip, Box(form, "textBox_IP1").Text);
             form.Close();
         }
     }
