@@ -797,7 +797,7 @@ namespace TK_2_Configurator
                 while ((S1 != null) && ( S1 != "#end dictionary"))
                 {
                     S1 = read.ReadLine();
-                    if (!string.IsNullOrEmpty(S1))
+                    if (!string.IsNullOrEmpty(S1) && S1.Trim(';') != "")
                     {
                         string[] s1;
                         s1 = S1.Split(new char[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries);

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using TK_2_Configurator;
 using Xunit;
@@ -30,6 +31,13 @@ namespace Tests
             Assert.True(Get<CheckBox>(form, "checkBox_EnASC1").Checked);
             Assert.Equal("7779", TK(form, "PS1"));
             form.Close();
+
+            // A line of separators only, as a spreadsheet writes for an empty row, is skipped.
+            string dictionary = Path.Combine(form.path, "Dictionary.ini");
+            File.WriteAllBytes(dictionary, Encoding.ASCII.GetBytes(";;;\n").Concat(File.ReadAllBytes(dictionary)).ToArray());
+            var again = Open("ru-RU", form.path);
+            Assert.Equal("Файл", Get<ToolStripMenuItem>(again, "toolStripMenuItem_File").Text);
+            again.Close();
         }
 
         [Fact]
