@@ -846,8 +846,8 @@ namespace TK_2_Configurator
 
                     if (fFlag)
                     {
-                        // fError is cleared at the start of each non-empty row, so it reflects
-                        // only the last row that was written.
+                        // fError is cleared at the start of each non-empty row. A failed row
+                        // ends its table, and no later table is started.
                         fError = false;
                         string AdrData = CONFIGTK[i9, 3];
                         string LenData = CONFIGTK[i9, 4];
@@ -895,7 +895,7 @@ namespace TK_2_Configurator
                 }
 
                 i9 = 0;
-                while (i9 < CONFIGIE.GetLength(0))////------Type IE
+                while (i9 < CONFIGIE.GetLength(0) && !fError)////------Type IE
                 {
                     fFlag = true;
 
@@ -939,7 +939,7 @@ namespace TK_2_Configurator
                 }
 
                 i9 = 0;
-                while (i9 < CONFIGIR.GetLength(0))//=====Type IR
+                while (i9 < CONFIGIR.GetLength(0) && !fError)//=====Type IR
                 {
                     fFlag = true;
 
@@ -981,7 +981,7 @@ namespace TK_2_Configurator
 
 
                 i9 = 0;
-                while (i9 < CONFIGIL.GetLength(0))//=Type IL
+                while (i9 < CONFIGIL.GetLength(0) && !fError)//=Type IL
                 {
                     fFlag = true;
 
@@ -1023,8 +1023,7 @@ namespace TK_2_Configurator
                 }
 
 
-                // The final message depends only on fError as left by the last table that was
-                // processed.
+                // The final message depends only on fError, which a failed row leaves set.
                 if (fError)
                 {
                     MessageBox.Show(FindDictionaryString("Error of record of configuration in CIE", il), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);

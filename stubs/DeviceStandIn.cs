@@ -2,7 +2,8 @@
 // its standard input and answers on its standard output, behind socat (stubs/device.sh), so that
 // the program's own serial code can read and write a configuration. It holds the bytes written
 // under each register index and sub-index, and before any write only its identity from
-// device-seed.txt. Usage: mono DeviceStandIn.exe [device address, 1 by default]
+// device-seed.txt. Usage: mono DeviceStandIn.exe [device address, 1 by default] [a register,
+// index and sub-index as 10 hex digits, that is read-only: writes to it get no answer]
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,6 +18,7 @@ static class DeviceStandIn
     static void Main(string[] args)
     {
         int address = args.Length > 0 ? int.Parse(args[0]) : 1;
+        string readOnly = args.Length > 1 ? args[1] : null;
         string seed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "device-seed.txt");
         foreach (string line in File.ReadAllLines(seed, CodePage1251))
         {
@@ -37,7 +39,7 @@ static class DeviceStandIn
             }
             else if (b == EOT && frame != null)
             {
-                string answer = Answer(frame.ToString(), address);
+                string answer = Answer(frame.ToString(), address, readOnly);
                 frame = null;
                 if (answer == null)
                     continue;
@@ -58,10 +60,10 @@ static class DeviceStandIn
     /// <summary>
     /// A request is hex text: command ("01" read, "02" write), address, register index (8),
     /// sub-index (2), length (2), for a write the value's bytes and "00", then the sum of all
-    /// preceding byte values as hex (two or more digits). Anything else, another address or a
-    /// wrong sum gets no answer (null).
+    /// preceding byte values as hex (two or more digits). Anything else, another address, a
+    /// wrong sum or a write to the read-only register gets no answer (null).
     /// </summary>
-    static string Answer(string request, int address)
+    static string Answer(string request, int address, string readOnly)
     {
         int body = ChecksummedLength(request);
         if (body < 16 || Convert.ToInt32(request.Substring(2, 2), 16) != address)
@@ -70,7 +72,7 @@ static class DeviceStandIn
         string register = request.Substring(4, 10);
         int length = Convert.ToInt32(request.Substring(14, 2), 16);
         string command = request.Substring(0, 2);
-        if (command == "02" && body >= 18 && request.Substring(body - 2, 2) == "00")
+        if (command == "02" && body >= 18 && request.Substring(body - 2, 2) == "00" && register != readOnly)
         {
             Registers[register] = FromHex(request.Substring(16, body - 18));
             return header + Sum(header);

@@ -22,13 +22,17 @@ namespace Tests
 
         public DeviceTests() => StartLine(1);
 
-        /// <summary>Starts the line with the stand-in answering at the given device address.</summary>
-        void StartLine(int address)
+        /// <summary>
+        /// Starts the line with the stand-in answering at the given device address, refusing
+        /// writes to the read-only register if one is given.
+        /// </summary>
+        void StartLine(int address, string readOnly = "")
         {
             string root = Output;
             while (!File.Exists(Path.Combine(root, "stubs", "device.sh"))) root = Path.GetDirectoryName(root);
             var start = new ProcessStartInfo("bash", Path.Combine(root, "stubs", "device.sh")) { UseShellExecute = false };
             start.EnvironmentVariables["DEVICE_ADDRESS"] = address.ToString();
+            start.EnvironmentVariables["DEVICE_READ_ONLY"] = readOnly;
             line = Process.Start(start);
             for (int i = 0; i < 200 && !File.Exists(Port); i++) Thread.Sleep(100);
         }
@@ -124,6 +128,21 @@ namespace Tests
             StopLine();
             StartLine(2);
             ExpectErrorOnReadAndWrite(OpenOnPort(), false);
+        }
+
+        /// <summary>
+        /// The object name's register, the first row that Write sends, refuses the write while every
+        /// other register takes its write: Write ends in the error.
+        /// </summary>
+        [Fact]
+        public void DeviceThatRefusesOneWrite_EndsTheWriteWithTheErrorStatus()
+        {
+            StopLine();
+            StartLine(1, "0000200000");
+            var form = OpenOnPort();
+            Assert.NotEmpty(Answering(() => Click(form, "toolStripButton_WriteConfiguration")));
+            Assert.Equal("Write of a configuration in CIE. Error.", Get<Label>(form, "label_Information").Text);
+            form.Close();
         }
 
         /// <summary>
