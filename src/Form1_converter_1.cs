@@ -33,7 +33,7 @@ namespace TK_2_Configurator
         /// </summary>
         private void textBox_IP1_MouseLeave(object sender, EventArgs e)
         {
-            CheckIPAddress(textBox_IP1.Text);
+            textBox_IP1.Text = CheckIPAddress(textBox_IP1.Text);
             string Tag = "IP1";
             int i = SelectIndexTK(Tag);
             if (i >= 0)
@@ -42,7 +42,7 @@ namespace TK_2_Configurator
 
         private void textBox_IP2_MouseLeave(object sender, EventArgs e)
         {
-            CheckIPAddress(textBox_IP2.Text);
+            textBox_IP2.Text = CheckIPAddress(textBox_IP2.Text);
             string Tag = "IP2";
             {
                 int i = SelectIndexTK(Tag);
@@ -53,7 +53,7 @@ namespace TK_2_Configurator
 
         private void textBox_IP_MouseLeave(object sender, EventArgs e)
         {
-            CheckIPAddress(textBox_IP.Text);
+            textBox_IP.Text = CheckIPAddress(textBox_IP.Text);
             string Tag = "IP";
             int i = SelectIndexTK(Tag);
             if (i >= 0)
@@ -62,7 +62,7 @@ namespace TK_2_Configurator
 
         private void textBox_Gateway_MouseLeave(object sender, EventArgs e)
         {
-            CheckIPAddress(textBox_Gateway.Text);
+            textBox_Gateway.Text = CheckIPAddress(textBox_Gateway.Text);
             string Tag = "GW";
             int i = SelectIndexTK(Tag);
             if (i >= 0)
@@ -71,7 +71,7 @@ namespace TK_2_Configurator
 
         private void textBox_Mask_MouseLeave(object sender, EventArgs e)
         {
-            CheckIPAddress(textBox_Mask.Text);
+            textBox_Mask.Text = CheckIPAddress(textBox_Mask.Text);
             string Tag = "SM";
             int i = SelectIndexTK(Tag);
             if (i >= 0)

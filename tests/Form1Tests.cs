@@ -67,7 +67,8 @@ namespace Tests
             var ip = Box(form, "textBox_IP1");
             var port = Box(form, "textBox_Port1");
             Assert.Equal(new[] { "Ip address" }, Answering(() => Type(ip, "10.2.300.1")));
-            Assert.Empty(Answering(() => Type(ip, "192.168.0.7")));
+            Assert.Equal("", TK(form, "IP1"));
+            Assert.Empty(Answering(() => Type(ip, "192.168.0. 7")));
             Assert.Equal("192.168.0.7", TK(form, "IP1"));
 
             Assert.Equal(new[] { "TClientSocket" }, Answering(() => Type(port, "70000")));
