@@ -12,7 +12,7 @@ namespace TK_2_Configurator
         #region Port настройка
         private void textBox_Port1_MouseLeave(object sender, EventArgs e)
         {
-            CheckPort(textBox_Port1.Text);
+            textBox_Port1.Text = CheckPort(textBox_Port1.Text).ToString();
             string Tag = "PS1";
             int i = SelectIndexTK(Tag);
             if (i >= 0)
@@ -21,7 +21,7 @@ namespace TK_2_Configurator
                 
         private void textBox_Port2_MouseLeave(object sender, EventArgs e)
         {
-            CheckPort(textBox_Port2.Text);
+            textBox_Port2.Text = CheckPort(textBox_Port2.Text).ToString();
             string Tag = "PS2";
             int i = SelectIndexTK(Tag);
             if (i >= 0)
@@ -30,7 +30,7 @@ namespace TK_2_Configurator
 
         private void textBox_ClientPort1_MouseLeave(object sender, EventArgs e)
         {
-            CheckPort(textBox_ClientPort1.Text);
+            textBox_ClientPort1.Text = CheckPort(textBox_ClientPort1.Text).ToString();
             string Tag = "PC1";
             int i = SelectIndexTK(Tag);
             if (i >= 0)
@@ -39,7 +39,7 @@ namespace TK_2_Configurator
 
         private void textBox_ClientPort2_MouseLeave(object sender, EventArgs e)
         {
-            CheckPort(textBox_ClientPort2.Text);
+            textBox_ClientPort2.Text = CheckPort(textBox_ClientPort2.Text).ToString();
             string Tag = "PC2";
             int i = SelectIndexTK(Tag);
             if (i >= 0)
@@ -48,7 +48,7 @@ namespace TK_2_Configurator
         
         private void textBox_Port_MouseLeave(object sender, EventArgs e)
         {
-            CheckPort(textBox_Port.Text);
+            textBox_Port.Text = CheckPort(textBox_Port.Text).ToString();
             string Tag = "SP";
             // This port goes into the NET table under "SP", not into TK like the other ports.
             int i = SelectIndexNET(Tag);
