@@ -749,7 +749,7 @@ namespace TK_2_Configurator
             StreamWriter Str_new = System.IO.File.CreateText(fn);
             for (int i = 0; i < MyArray.Length; i++)
             {
-                Str_new.WriteLine(MyArray[i], System.Text.Encoding.GetEncoding(1251));
+                Str_new.WriteLine(MyArray[i]);
             }
             Str_new.Close();
         }

@@ -173,6 +173,7 @@ namespace Tests
             Get<CheckBox>(form, "checkBox_SMS1").Checked = true;
             Type(Get<TextBox[]>(form, "Identificat")[5], "Boiler room");
             Type(Get<TextBox[]>(form, "EventCode")[0], "111");
+            Type(Box(form, "textBox_ObjectName"), "SHOP {1}");
             Click(form, "toolStripButton_Save");
 
             var again = Open(folder: form.path);
@@ -182,6 +183,7 @@ namespace Tests
             Assert.True(Get<CheckBox>(again, "checkBox_SMS1").Checked);
             Assert.Equal("Boiler room", Get<TextBox[]>(again, "Identificat")[5].Text);
             Assert.Equal("111", Get<TextBox[]>(again, "EventCode")[0].Text);
+            Assert.Equal("SHOP {1}", Box(again, "textBox_ObjectName").Text);
 
             string other = Path.Combine(form.path, "other.cfg");
             Type(Box(form, "textBox_IP1"), "192.168.1.30");
