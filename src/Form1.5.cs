@@ -512,13 +512,14 @@ namespace TK_2_Configurator
                         {
                             j++;
                         }
-                        // Character 5 ends the current pass. Everything after it keeps the '|'
-                        // filler.
+                        // Character 5 ends the reply and the read. Everything after it keeps the
+                        // '|' filler.
                         if (c == 5)
                         {
                             break;
                         }
                     }
+                    if (c == 5) { break; }
                 }
             }
             catch (Exception ex)
