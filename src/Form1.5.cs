@@ -46,7 +46,7 @@ namespace TK_2_Configurator
                     }
                     else
                     {
-                        ck = "Identifier";
+                        encode = "Identifier";
                     }
                     ck = encode;
                     // Trim removes the spaces EncodingIdentificator puts in place of the zero
@@ -70,7 +70,7 @@ namespace TK_2_Configurator
                     }
                     else
                     {
-                        ck = "Object Name";
+                        encode = "Object Name";
                     }
                     ck = encode; 
                     ck = ck.Trim();
@@ -94,7 +94,7 @@ namespace TK_2_Configurator
                     }
                     else
                     {
-                        ck = "FFFF";
+                        encode = "FFFF";
                     }
                     ck = encode;
                     ck = ck.Trim();
@@ -170,7 +170,7 @@ namespace TK_2_Configurator
                     }
                     else
                     {
-                        ck = "127.0.0.1";
+                        encode = "127.0.0.1";
                     }
                     ck = encode;
                     ck = ck.Trim();
@@ -195,7 +195,7 @@ namespace TK_2_Configurator
                     }
                     else
                     {
-                        ck = "7777";
+                        encode = "7777";
                     }
                     ck = encode;
                     ck = ck.Trim();
@@ -218,7 +218,7 @@ namespace TK_2_Configurator
                     }
                     else
                     {
-                        ck = "internet";
+                        encode = "internet";
                     }
                     ck = encode;
                     ck = ck.Trim();
@@ -243,7 +243,7 @@ namespace TK_2_Configurator
                     }
                     else
                     {
-                        ck = "00:04:A3:03:46:A4";
+                        encode = "00:04:A3:03:46:A4";
                     }
                     ck = encode;
                     ck = ck.Trim();
@@ -277,7 +277,7 @@ namespace TK_2_Configurator
                     }
                     else
                     {
-                        ck = "00";
+                        encode = "00";
                     }
                     ck = (encode);
                     ck = ck.Trim();
@@ -302,7 +302,7 @@ namespace TK_2_Configurator
                     }
                     else
                     {
-                        ck = "00";
+                        encode = "00";
                     }
                     ck = (encode);
                     ck = ck.Trim();
@@ -325,7 +325,7 @@ namespace TK_2_Configurator
                     }
                     else
                     {
-                        ck = "127.0.0.1";
+                        encode = "127.0.0.1";
                     }
                     ck = encode;
                     ck = ck.Trim();
@@ -358,7 +358,7 @@ namespace TK_2_Configurator
                     }
                     else
                     {
-                        ck = ("Reserv");
+                        encode = ("Reserv");
                     }
                     ck = encode;
                     ck = ck.Trim();
@@ -381,7 +381,7 @@ namespace TK_2_Configurator
                     }
                     else
                     {
-                        ck = "00";
+                        encode = "00";
                     }
                     ck = encode;
                     ck = ck.Trim();
@@ -403,7 +403,7 @@ namespace TK_2_Configurator
                     }
                     else
                     {
-                        ck = "00";
+                        encode = "00";
                     }
                     ck = encode;
                     ck = ck.Trim();
@@ -445,7 +445,7 @@ namespace TK_2_Configurator
                     }
                     else
                     {
-                        ck = "01";
+                        encode = "01";
                     }
                     ck = encode;
                     ck = ck.Trim();
