@@ -134,7 +134,7 @@ namespace TK_2_Configurator
 
                             case "ON":
                                 int dlinnaON = ReadData.Length;
-                                if (dlinnaON > 15) { ReadData.Substring(15); }
+                                if (dlinnaON > 15) { ReadData = ReadData.Substring(0, 15); }
                                 textBox_ObjectName.Text = ReadData;
                                 break;
 
