@@ -513,7 +513,9 @@ namespace TK_2_Configurator
                 index = 0;
             }
             string FileName = Path.Combine(path, FileNameFlag[index]);
+            Image OldFlag = toolStripMenuItem_Lenguage.Image;
             toolStripMenuItem_Lenguage.Image = Image.FromFile(FileName);
+            if (OldFlag != null) OldFlag.Dispose();
             ChoiceLenguage(index);
         }
 
@@ -525,7 +527,9 @@ namespace TK_2_Configurator
                 index = 0;
             }
             string FileName = Path.Combine(path, FileNameFlag[index]);
+            Image OldFlag = toolStripMenuItem_Lenguage.Image;
             toolStripMenuItem_Lenguage.Image = Image.FromFile(FileName);
+            if (OldFlag != null) OldFlag.Dispose();
             ChoiceLenguage(index);
         }
 
