@@ -24,17 +24,16 @@ namespace TK_2_Configurator
                 if (System.IO.File.Exists(fn))
                 {
                     StreamReader f = new StreamReader(fn, System.Text.Encoding.UTF8);
-                    string tpx = "";
+                    string line = "";
                     // Lines are read up to the "#end configuration" line or the end of the file.
                     // Lines after that marker are ignored.
-                    while (tpx != null && tpx != "#end configuration")
+                    while (line != null && line != "#end configuration")
                     {
-                        tpx = f.ReadLine();
-                        if (tpx == null) break;
-                        string t = tpx;
+                        line = f.ReadLine();
+                        if (line == null) break;
                         // Empty fields are dropped, so an empty field shifts every later field one
                         // place left instead of leaving a blank.
-                        string[] s1 = t.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+                        string[] s1 = line.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
 
                         // Lines with fewer than three fields are skipped entirely. Each key's
                         // default branch below therefore runs only for lines with at least three
@@ -55,12 +54,12 @@ namespace TK_2_Configurator
                                         // Trim or upper-casing.
                                         textBox_ObjectNum1.Text = s1[1].Trim().ToUpper();
                                         textBox_ObjectNum2.Text = s1[2].Trim().ToUpper();
-                                        string pScann = s1[3].Trim().ToUpper();
+                                        string parallel = s1[3].Trim().ToUpper();
                                         ind = "PS";
                                         i = SelectIndexTK(ind);
                                         // Only "Y", in any case, switches parallel transmission
                                         // on; anything else switches it off.
-                                        if (pScann == "Y")
+                                        if (parallel == "Y")
                                         {
                                             checkBox_Parallel_Transmition.Checked = true;
                                             if (i >= 0) TK[i, 0] = "01";
@@ -188,14 +187,14 @@ namespace TK_2_Configurator
                                 case "Port_Protocol1":
                                     if (s1.Length >= 4)
                                     {
-                                        string eos = s1[1].Trim().ToUpper();
+                                        string value = s1[1].Trim().ToUpper();
                                         ind = "GE1";
                                         i = SelectIndexTK(ind);
                                         // "GPRS" leaves the checkbox unchecked and stores "01";
                                         // any other text means Ethernet, checked, with "00". The
                                         // TCP/UDP pair below follows the same pattern: unchecked
                                         // means TCP with "01".
-                                        if (eos == "GPRS")
+                                        if (value == "GPRS")
                                         {
                                             checkBox_EthernetOrGPRS1.Checked = false;
                                             checkBox_EthernetOrGPRS1.Text = "GPRS";
@@ -207,10 +206,10 @@ namespace TK_2_Configurator
                                             checkBox_EthernetOrGPRS1.Text = "Ethernet";
                                             if (i >= 0) TK[i, 0] = "00";
                                         }
-                                        eos = s1[2].Trim().ToUpper();
+                                        value = s1[2].Trim().ToUpper();
                                         ind = "TU1";
                                         i = SelectIndexTK(ind);
-                                        if (eos == "TCP")
+                                        if (value == "TCP")
                                         {
                                             checkBox_TCPorUDP1.Checked = false;
                                             checkBox_TCPorUDP1.Text = "TCP";
@@ -222,12 +221,12 @@ namespace TK_2_Configurator
                                             checkBox_TCPorUDP1.Text = "UDP";
                                             TK[i, 0] = "00";
                                         }
-                                        eos = s1[3].Trim().ToUpper();
+                                        value = s1[3].Trim().ToUpper();
                                         ind = "CS1";
                                         i = SelectIndexTK(ind);
                                         // Only "Y" turns this on. The back colour shows the state:
                                         // green for on, red for off.
-                                        if (eos == "Y")
+                                        if (value == "Y")
                                         {
                                             checkBox_EnASC1.Checked = true;
                                             checkBox_EnASC1.BackColor = Color.LightGreen;
@@ -262,10 +261,10 @@ namespace TK_2_Configurator
                                 case "Port_Protocol2":
                                     if (s1.Length >= 4)
                                     {
-                                        string eos = s1[1].Trim().ToUpper();
+                                        string value = s1[1].Trim().ToUpper();
                                         ind = "GE2";
                                         i = SelectIndexTK(ind);
-                                        if (eos == "GPRS")
+                                        if (value == "GPRS")
                                         {
                                             checkBox_EthernetOrGPRS2.Checked = false;
                                             checkBox_EthernetOrGPRS2.Text = "GPRS";
@@ -277,10 +276,10 @@ namespace TK_2_Configurator
                                             checkBox_EthernetOrGPRS2.Text = "Ethernet";
                                             if (i >= 0) TK[i, 0] = "00";
                                         }
-                                        eos = s1[2].Trim().ToUpper();
+                                        value = s1[2].Trim().ToUpper();
                                         ind = "TU2";
                                         i = SelectIndexTK(ind);
-                                        if (eos == "TCP")
+                                        if (value == "TCP")
                                         {
                                             checkBox_TCPorUDP2.Checked = false;
                                             checkBox_TCPorUDP2.Text = "TCP";
@@ -292,10 +291,10 @@ namespace TK_2_Configurator
                                             checkBox_TCPorUDP2.Text = "UDP";
                                             TK[i, 0] = "00";
                                         }
-                                        eos = s1[3].Trim().ToUpper();
+                                        value = s1[3].Trim().ToUpper();
                                         ind = "CS2";
                                         i = SelectIndexTK(ind);
-                                        if (eos == "Y")
+                                        if (value == "Y")
                                         {
                                             checkBox_EnASC2.Checked = true;
                                             checkBox_EnASC2.BackColor = Color.LightGreen;
@@ -395,17 +394,17 @@ namespace TK_2_Configurator
                                         // Field order is phone 1, SMS flag 1, phone 2, SMS flag 2,
                                         // then the object name. The name is cut to its first 15
                                         // characters.
-                                        string st1 = s1[5].Trim().ToUpper();
-                                        if (st1.Length > 15) st1 = st1.Substring(0, 15);
-                                        textBox_ObjectName.Text = st1;
-                                        string st2 = s1[1].Trim().ToUpper();
-                                        textBox_Fone1.Text = CheckPhoneNumber(st2);
-                                        string st3 = s1[3].Trim().ToUpper();
-                                        textBox_Fone2.Text = CheckPhoneNumber(st3);
-                                        string st4 = s1[2].Trim().ToUpper();
+                                        string objectName = s1[5].Trim().ToUpper();
+                                        if (objectName.Length > 15) objectName = objectName.Substring(0, 15);
+                                        textBox_ObjectName.Text = objectName;
+                                        string phone1 = s1[1].Trim().ToUpper();
+                                        textBox_Fone1.Text = CheckPhoneNumber(phone1);
+                                        string phone2 = s1[3].Trim().ToUpper();
+                                        textBox_Fone2.Text = CheckPhoneNumber(phone2);
+                                        string smsFlag = s1[2].Trim().ToUpper();
                                         ind = "SS1";
                                         i = SelectIndexTK(ind);
-                                        if (st4 == "Y")
+                                        if (smsFlag == "Y")
                                         {
                                             checkBox_SMS1.Checked = true;
                                             checkBox_SMS1.Text = FindDictionaryString("To send", il);
@@ -417,11 +416,11 @@ namespace TK_2_Configurator
                                             checkBox_SMS1.Text = FindDictionaryString("Not to send", il);
                                             if (i >= 0) TK[i, 0] = "00";
                                         }
-                                        st4 = s1[4].Trim().ToUpper();
+                                        smsFlag = s1[4].Trim().ToUpper();
                                         if (checkBox_SMS1.Checked) checkBox_SMS1.Text = FindDictionaryString("To send", il);
                                         ind = "SS2";
                                         i = SelectIndexTK(ind);
-                                        if (st4 == "Y")
+                                        if (smsFlag == "Y")
                                         {
                                             checkBox_SMS2.Checked = true;
                                             checkBox_SMS2.Text = FindDictionaryString("To send", il);
@@ -438,10 +437,10 @@ namespace TK_2_Configurator
                                     else
                                     {
                                         textBox_ObjectName.Text = "OBJECT NAME";
-                                        string st2 = "+380501234567";
-                                        textBox_Fone1.Text = CheckPhoneNumber(st2);
-                                        string st3 = "+380501234567";
-                                        textBox_Fone2.Text = CheckPhoneNumber(st3);
+                                        string phone1 = "+380501234567";
+                                        textBox_Fone1.Text = CheckPhoneNumber(phone1);
+                                        string phone2 = "+380501234567";
+                                        textBox_Fone2.Text = CheckPhoneNumber(phone2);
                                         checkBox_SMS1.Checked = false;
                                         checkBox_SMS2.Checked = false;
                                         checkBox_SMS1.Text = FindDictionaryString("Not to send", il);
@@ -470,12 +469,12 @@ namespace TK_2_Configurator
                                         // ProjectPort and ProjectPortSpeed must be set before this
                                         // call.
                                         SetCOMportFromProject();
-                                        int sels = 0;
+                                        int languageIndex = 0;
                                         // A non-numeric language field falls back to index 0.
-                                        try { sels = Convert.ToInt32(s1[3]); }
-                                        catch { sels = 0; }
-                                        ChoiceLenguage(sels);
-                                        toolStripComboBox_Lenguage.SelectedIndex = sels;
+                                        try { languageIndex = Convert.ToInt32(s1[3]); }
+                                        catch { languageIndex = 0; }
+                                        ChoiceLenguage(languageIndex);
+                                        toolStripComboBox_Lenguage.SelectedIndex = languageIndex;
                                     }
                                     // RE1, CHS and CID get these fixed values on every COM line,
                                     // whatever its fields. They are never read from the file.
@@ -497,12 +496,12 @@ namespace TK_2_Configurator
                                         textBox_Mask.Text = s1[3].Trim().ToUpper();
                                         textBox_MAC.Text = s1[4].Trim(); // MAC регистрозависимый;
                                         textBox_Port.Text = s1[5].Trim();
-                                        int sels = 0;
+                                        int socketIndex = 0;
                                         // A non-numeric socket field gives index 0.
-                                        try { sels = Convert.ToInt32(s1[6]); }
-                                        catch { sels = 0; }
-                                        comboBox_Socket.SelectedIndex = sels;
-                                        numSocket = sels;
+                                        try { socketIndex = Convert.ToInt32(s1[6]); }
+                                        catch { socketIndex = 0; }
+                                        comboBox_Socket.SelectedIndex = socketIndex;
+                                        numSocket = socketIndex;
                                     }
                                     else
                                     {
