@@ -663,16 +663,16 @@ namespace TK_2_Configurator
             string trs = "01";
             string strOS1, ss = "";
             // Only the last two bytes are used. The reply is taken from between a 0x02 and the
-            // next 0x05 after it, as ctx1 and ctx2 below.
+            // next 0x05 after it, as replyStart and replyEnd below.
             Byte[] TstringBuff2 = { 0x01, 0x02, 0x05 };
             string strreadData2 = System.Text.Encoding.ASCII.GetString(TstringBuff2);
             StringBuilder str_crl2 = new StringBuilder(strreadData2);
 
-            char ctx1 = str_crl2[1];
-            char ctx2 = str_crl2[2];
-            int numind = -1;
+            char replyStart = str_crl2[1];
+            char replyEnd = str_crl2[2];
+            int replyLength = -1;
 
-            bool isErrorCheckSum = false;
+            bool replyFound = false;
             int numberWhile = 0;
             string strADr = AdrDevice.ToString("X2");
             if (SubIndex.Length < 2) SubIndex = "0" + SubIndex;
@@ -682,16 +682,15 @@ namespace TK_2_Configurator
             // becomes "0103000023060120".
             strOS1 = trs + strADr + Index + SubIndex + dlina;
 
-            string sttPom = strOS1;
             int summ = 0, j = 0, val = 0;
             string tpStr = "00";
-            // Each two-character pair is read as a hex byte and added to the sum. sttPom must
+            // Each two-character pair is read as a hex byte and added to the sum. strOS1 must
             // therefore have even length and hold only hex digits, or Substring or Convert throws
             // out of this method. For "0103000023060120" the pairs give 1+3+0+0+35+6+1+32 = 78,
             // written as "4E".
-            while (j < sttPom.Length)
+            while (j < strOS1.Length)
             {
-                tpStr = sttPom.Substring(j, 2);
+                tpStr = strOS1.Substring(j, 2);
                 j = j + 2;
                 val = Convert.ToInt32(tpStr, 16);
                 summ = summ + val;
@@ -780,14 +779,14 @@ namespace TK_2_Configurator
 
                     strOS1 = System.Text.Encoding.ASCII.GetString(TstringBuff1);
 
-                    // When no 0x02 is present, idinS1 is -1 and the search for 0x05 starts at
+                    // When no 0x02 is present, startIndex is -1 and the search for 0x05 starts at
                     // position 0.
-                    int idinS1 = strOS1.IndexOf(ctx1), idinS2 = strOS1.IndexOf(ctx2, idinS1 + 1);
+                    int startIndex = strOS1.IndexOf(replyStart), endIndex = strOS1.IndexOf(replyEnd, startIndex + 1);
 
 
-                    if (idinS1 != -1 && idinS2 != -1)
+                    if (startIndex != -1 && endIndex != -1)
                     {
-                        strreadData = strOS1.Substring(idinS1 + 1, idinS2 - idinS1 - 1);
+                        strreadData = strOS1.Substring(startIndex + 1, endIndex - startIndex - 1);
                     }
 
                     //зачит данные без СТХ и ЕТХ
@@ -795,18 +794,18 @@ namespace TK_2_Configurator
                     if (strreadData.Length > 14)
                     {
                         // A reply counts only if it is longer than 14 characters and starts with
-                        // the request header. isErrorCheckSum turns true on such a match and ends
+                        // the request header. replyFound turns true on such a match and ends
                         // the retries.
                         ss = strreadData.Substring(0, 14);
                         if (strHead == ss)
                         {
-                            isErrorCheckSum = true;
+                            replyFound = true;
                         }
                     }
 
                     // Without a match the frame is sent again. After ten failures, strreadData
                     // holds the last attempt's payload, and it is tested again below.
-                    if (!isErrorCheckSum) continue;
+                    if (!replyFound) continue;
 
                     break;
                 }
@@ -819,24 +818,24 @@ namespace TK_2_Configurator
 
             if (!ErrorReadCOM)
             {
-                int chSumm = 0;
+                int dataLength = 0;
                 if (strreadData.Length > 14)
                 {
                     ss = strreadData.Substring(0, 14);
-                    numind = strreadData.Length;
-                    // The two characters after the header are parsed as hex into chSumm. Non-hex
-                    // text gives 0.
-                    string strPomKS1 = strreadData.Substring(14, 2);
-                    try { chSumm = Convert.ToInt32(strPomKS1, 16); }
-                    catch { chSumm = 0; }
+                    replyLength = strreadData.Length;
+                    // The two characters after the header are parsed as hex into dataLength.
+                    // Non-hex text gives 0.
+                    string dataLengthText = strreadData.Substring(14, 2);
+                    try { dataLength = Convert.ToInt32(dataLengthText, 16); }
+                    catch { dataLength = 0; }
                 }
 
                 if (strHead == ss)
                 {
-                    // numind is the full payload length, so strreadData1 is everything between the
-                    // markers, header included.
-                    string strreadData1 = strreadData.Substring(0, numind);
-                    s = FormationStringTypeData(AdrDevice, TypeData, strreadData1, numind, chSumm);
+                    // replyLength is the full payload length, so strreadData1 is everything between
+                    // the markers, header included.
+                    string strreadData1 = strreadData.Substring(0, replyLength);
+                    s = FormationStringTypeData(AdrDevice, TypeData, strreadData1, replyLength, dataLength);
                 }
                 else
                 {
@@ -888,16 +887,15 @@ namespace TK_2_Configurator
 
         private void TestReadElverel()
         {
-            int ts1 = 3;
-            string ts2 = "00002306";
-            string ts3 = "1";
-            string ts4 = "20";
+            int address = 3;
+            string index = "00002306";
+            string subIndex = "1";
+            string length = "20";
 
-            string ts5 = textBox_AP1.Text;
-            string ts6 = "TST";
+            string typeData = "TST";
 
-            string qq = ReadDataCom(ts1, ts2, ts3, ts4, ts6);
-            label_TEST.Text = qq;
+            string reply = ReadDataCom(address, index, subIndex, length, typeData);
+            label_TEST.Text = reply;
         }
 
         /// <summary>
@@ -906,42 +904,41 @@ namespace TK_2_Configurator
         /// </summary>
         private int CheckAddressTK(int ad)
         {
-            int ss = 0;
-            string ts2 = "00002100";
-            string ts3 = "0";
-            string ts4 = "20";
+            int address = 0;
+            string index = "00002100";
+            string subIndex = "0";
+            string length = "20";
 
-            string ts5 = textBox_AP1.Text;
-            string ts6 = "TST";
+            string typeData = "TST";
 
-            string readS = ReadDataCom(ad, ts2, ts3, ts4, ts6);
-            int sl = 4;
+            string reply = ReadDataCom(ad, index, subIndex, length, typeData);
+            int replyLength = 4;
             // A null result is treated as length 4.
-            try { sl = readS.Length; }
-            catch { sl = 4; }
+            try { replyLength = reply.Length; }
+            catch { replyLength = 4; }
 
             // A reply of exactly four characters moves the probe to the other address, 1 or 20. A
             // longer reply keeps ad, and anything shorter gives 0. A port error or a header
             // mismatch gives "XXXX", which counts as four characters.
-            if (sl == 4 & ad == 1) ss = 20;
-            else if (sl == 4 & ad == 20) ss = 1;
-            else if (sl > 4 & ad == 1) ss = 1;
-            else if (sl > 4 & ad == 20) ss = 20;
-            else ss = 0;
+            if (replyLength == 4 & ad == 1) address = 20;
+            else if (replyLength == 4 & ad == 20) address = 1;
+            else if (replyLength > 4 & ad == 1) address = 1;
+            else if (replyLength > 4 & ad == 20) address = 20;
+            else address = 0;
 
-            if (ss > 0)
+            if (address > 0)
             {
                 // The candidate address is read once more and kept only if that reply is longer
                 // than four characters. For example, if ad 20 gives four characters and address 1
                 // then gives six, the result is 1.
-                readS = ReadDataCom(ss, ts2, ts3, ts4, ts6);
-                sl = 4;
-                try { sl = readS.Length; }
-                catch { sl = 4; }
-                if (sl < 5) ss = 0;
+                reply = ReadDataCom(address, index, subIndex, length, typeData);
+                replyLength = 4;
+                try { replyLength = reply.Length; }
+                catch { replyLength = 4; }
+                if (replyLength < 5) address = 0;
             }
 
-            return ss;
+            return address;
         }
 
         private void button1_Click(object sender, EventArgs e)
