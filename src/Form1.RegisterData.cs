@@ -18,26 +18,26 @@ namespace TK_2_Configurator
         /// </summary>
         private string FormationStringTypeData(int deviceAddress, string TypeData, string str, int dlFull, int dl_Data)
         {
-            string ck = "";
-            string instr1 = "";
+            string result = "";
+            string data = "";
             string encode = "";
-            int i1;
-            decimal bb1;
+            int afterHeader;
+            decimal value;
 
             switch (TypeData)
             {                
                 case "IL":
-                    // i1 is the number of characters after the 16-character header.
-                    i1 = dlFull - 16;                   
-                    instr1 = "";
+                    // afterHeader is the number of characters after the 16-character header.
+                    afterHeader = dlFull - 16;                   
+                    data = "";
                     // IL and ON always read a fixed 30 hex characters (15 bytes) and ignore
                     // dl_Data.
                     if (dlFull >= 50)
                     {
-                        instr1 = str.Substring(16, 30);
-                        if (instr1 != "")
+                        data = str.Substring(16, 30);
+                        if (data != "")
                         {
-                             encode = EncodingIdentificator(instr1);
+                             encode = EncodingIdentificator(data);
                         }
                         else
                         {
@@ -48,20 +48,20 @@ namespace TK_2_Configurator
                     {
                         encode = "Identifier";
                     }
-                    ck = encode;
+                    result = encode;
                     // Trim removes the spaces EncodingIdentificator puts in place of the zero
                     // terminator and the bytes after it.
-                    ck = ck.Trim();
+                    result = result.Trim();
                     break;
                 case "ON":
-                    i1 = dlFull - 16;                   
-                    instr1 = "";
+                    afterHeader = dlFull - 16;                   
+                    data = "";
                     if (dlFull >= 50)
                     {
-                        instr1 = str.Substring(16, 30);
-                        if (instr1 != "")
+                        data = str.Substring(16, 30);
+                        if (data != "")
                         {
-                            encode = EncodingIdentificator(instr1);
+                            encode = EncodingIdentificator(data);
                         }
                         else
                         {
@@ -72,20 +72,20 @@ namespace TK_2_Configurator
                     {
                         encode = "Object Name";
                     }
-                    ck = encode; 
-                    ck = ck.Trim();
+                    result = encode; 
+                    result = result.Trim();
                     break;
                 case "ON1":
                 case "ON2":
-                    i1 = dlFull - 16;                    
+                    afterHeader = dlFull - 16;                    
                     // Example: dl_Data = 4 needs 8 characters after the header, so dlFull must be
                     // at least 24.
-                    if (dl_Data * 2 <= i1)
+                    if (dl_Data * 2 <= afterHeader)
                     {
-                        instr1 = str.Substring(16, dl_Data * 2);                        
-                        if (instr1 != "")
+                        data = str.Substring(16, dl_Data * 2);                        
+                        if (data != "")
                         {
-                            encode = EncodingIdentificator(instr1);
+                            encode = EncodingIdentificator(data);
                         }
                         else
                         {
@@ -96,57 +96,57 @@ namespace TK_2_Configurator
                     {
                         encode = "FFFF";
                     }
-                    ck = encode;
-                    ck = ck.Trim();
+                    result = encode;
+                    result = result.Trim();
                     break;
                 case "IE":
                 case "IR":
-                    i1 = dlFull - 16;                    
+                    afterHeader = dlFull - 16;                    
                     // Reads 3 bytes (6 hex characters) but requires at least 8 characters after
                     // the header.
-                    if (i1 >= 8)
+                    if (afterHeader >= 8)
                     {
-                        instr1 = str.Substring(16, 6);                        
-                        if (instr1 != "")
+                        data = str.Substring(16, 6);                        
+                        if (data != "")
                         {                           
-                            encode = EncodingIdentificator(instr1);
+                            encode = EncodingIdentificator(data);
                         }
                         else
                         {
                             encode = "000";
                         }
-                        ck = encode;
+                        result = encode;
                     }
                     else
                     {
-                        ck = "000";
+                        result = "000";
                     }
                     break;
                 case "CR":
-                    i1 = dlFull - 16;                    
+                    afterHeader = dlFull - 16;                    
                     // One byte read as hex and divided by 10. Example: "7B" is 123, giving "12.3".
-                    if (i1 >= 2)
+                    if (afterHeader >= 2)
                     {
-                        instr1 = str.Substring(16, 2);
-                        bb1 = 0;                      
-                        if (instr1 != "")
+                        data = str.Substring(16, 2);
+                        value = 0;                      
+                        if (data != "")
                         {                            
                             // int.Parse throws FormatException on non-hex characters. Nothing in
                             // this method catches it.
-                            bb1= (decimal)int.Parse(instr1, NumberStyles.HexNumber);
+                            value= int.Parse(data, NumberStyles.HexNumber);
                             // en-GB formatting makes the decimal separator '.' whatever the
                             // machine's culture is.
-                            encode = (bb1/10).ToString(new CultureInfo("en-GB"));
+                            encode = (value/10).ToString(new CultureInfo("en-GB"));
                         }
                         else
                         {
                             encode = "0,0";
                         }
-                        ck = encode;
+                        result = encode;
                     }
                     else
                     {
-                        ck = "0,0";
+                        result = "0,0";
                     }
                     break;
                 case "IP1":
@@ -154,14 +154,14 @@ namespace TK_2_Configurator
                 case "IP":
                 case "GW":
                 case "SM":
-                    i1 = dlFull - 16;                    
-                    instr1 = "";
-                    if (dl_Data * 2 <= i1)
+                    afterHeader = dlFull - 16;                    
+                    data = "";
+                    if (dl_Data * 2 <= afterHeader)
                     {
-                        instr1 = str.Substring(16, dl_Data * 2);
-                        if (instr1 != "")
+                        data = str.Substring(16, dl_Data * 2);
+                        if (data != "")
                         {                            
-                            encode = EncodingIdentificator(instr1);                            
+                            encode = EncodingIdentificator(data);                            
                         }
                         else
                         {
@@ -172,21 +172,21 @@ namespace TK_2_Configurator
                     {
                         encode = "127.0.0.1";
                     }
-                    ck = encode;
-                    ck = ck.Trim();
+                    result = encode;
+                    result = result.Trim();
                     break;
                 case "PS1":
                 case "PS2":                
                 case "PC1":
                 case "PC2":              
-                    i1 = dlFull - 16;                   
-                    instr1 = "";
-                    if (dl_Data * 2 <= i1)
+                    afterHeader = dlFull - 16;                   
+                    data = "";
+                    if (dl_Data * 2 <= afterHeader)
                     {
-                        instr1 = str.Substring(16, dl_Data * 2);                        
-                        if (instr1 != "")
+                        data = str.Substring(16, dl_Data * 2);                        
+                        if (data != "")
                         {                           
-                            encode = EncodingIdentificator(instr1);                            
+                            encode = EncodingIdentificator(data);                            
                         }
                         else
                         {
@@ -197,19 +197,19 @@ namespace TK_2_Configurator
                     {
                         encode = "7777";
                     }
-                    ck = encode;
-                    ck = ck.Trim();
+                    result = encode;
+                    result = result.Trim();
                     break;
                 case "AP1":
                 case "AP2":
-                    i1 = dlFull - 16;                    
-                    instr1 = "";
-                    if (dl_Data * 2 <= i1)
+                    afterHeader = dlFull - 16;                    
+                    data = "";
+                    if (dl_Data * 2 <= afterHeader)
                     {
-                        instr1 = str.Substring(16, dl_Data * 2);                        
-                        if (instr1 != "")
+                        data = str.Substring(16, dl_Data * 2);                        
+                        if (data != "")
                         {                            
-                            encode = EncodingIdentificator(instr1);
+                            encode = EncodingIdentificator(data);
                         }
                         else
                         {
@@ -220,8 +220,8 @@ namespace TK_2_Configurator
                     {
                         encode = "internet";
                     }
-                    ck = encode;
-                    ck = ck.Trim();
+                    result = encode;
+                    result = result.Trim();
                     break;
                 case "MAC":                    
                     // Reads 12 hex characters (6 bytes), which needs 28 characters in total. Each
@@ -229,12 +229,12 @@ namespace TK_2_Configurator
                     // "00:04:A3:03:46:A4".
                     if (dlFull > 30)
                     {
-                        instr1 = str.Substring(16, 12);                        
-                        if (instr1.Length == 12)
+                        data = str.Substring(16, 12);                        
+                        if (data.Length == 12)
                         {                           
-                        encode = instr1.Substring(0, 2) + ":" + instr1.Substring(2, 2) + ":" +
-                            instr1.Substring(4, 2) + ":" + instr1.Substring(6, 2) + ":" + instr1.Substring(8, 2) + ":" +
-                            instr1.Substring(10, 2);
+                        encode = data.Substring(0, 2) + ":" + data.Substring(2, 2) + ":" +
+                            data.Substring(4, 2) + ":" + data.Substring(6, 2) + ":" + data.Substring(8, 2) + ":" +
+                            data.Substring(10, 2);
                         }
                         else
                         {
@@ -245,8 +245,8 @@ namespace TK_2_Configurator
                     {
                         encode = "00:04:A3:03:46:A4";
                     }
-                    ck = encode;
-                    ck = ck.Trim();
+                    result = encode;
+                    result = result.Trim();
                     break;
                 case "TU1":
                 case "TU2":
@@ -259,16 +259,16 @@ namespace TK_2_Configurator
                 case "PS":
                 case "PR1":
                 case "PR2":
-                    i1 = dlFull - 16;                    
-                    instr1 = "";
-                    if (dl_Data * 2 <= i1)
+                    afterHeader = dlFull - 16;                    
+                    data = "";
+                    if (dl_Data * 2 <= afterHeader)
                     {
                         // These types are returned as the raw hex characters, with no byte
                         // decoding.
-                        instr1 = str.Substring(16, dl_Data * 2);                        
-                        if (instr1 != "")
+                        data = str.Substring(16, dl_Data * 2);                        
+                        if (data != "")
                         {                            
-                            encode = instr1;
+                            encode = data;
                         }
                         else
                         {
@@ -279,21 +279,21 @@ namespace TK_2_Configurator
                     {
                         encode = "00";
                     }
-                    ck = (encode);
-                    ck = ck.Trim();
+                    result = encode;
+                    result = result.Trim();
                     break;
                 case "PTH1":
                 case "PTH2":
                 case "PTM1":
                 case "PTM2":
-                    i1 = dlFull - 16;                   
-                    instr1 = "";
-                    if (dl_Data * 2 <= i1)
+                    afterHeader = dlFull - 16;                   
+                    data = "";
+                    if (dl_Data * 2 <= afterHeader)
                     {
-                        instr1 = str.Substring(16, dl_Data * 2);                        
-                        if (instr1 != "")
+                        data = str.Substring(16, dl_Data * 2);                        
+                        if (data != "")
                         {                            
-                            encode = instr1;
+                            encode = data;
                         }
                         else
                         {
@@ -304,19 +304,19 @@ namespace TK_2_Configurator
                     {
                         encode = "00";
                     }
-                    ck = (encode);
-                    ck = ck.Trim();
+                    result = encode;
+                    result = result.Trim();
                     break;
                 case "PN1":
                 case "PN2":
-                    i1 = dlFull - 16;                    
-                    instr1 = "";
-                    if (dl_Data * 2 <= i1)
+                    afterHeader = dlFull - 16;                    
+                    data = "";
+                    if (dl_Data * 2 <= afterHeader)
                     {
-                        instr1 = str.Substring(16, dl_Data * 2);
-                        if (instr1 != "")
+                        data = str.Substring(16, dl_Data * 2);
+                        if (data != "")
                         {                            
-                            encode = EncodingIdentificator(instr1);
+                            encode = EncodingIdentificator(data);
                         }
                         else
                         {
@@ -327,29 +327,29 @@ namespace TK_2_Configurator
                     {
                         encode = "127.0.0.1";
                     }
-                    ck = encode;
-                    ck = ck.Trim();
+                    result = encode;
+                    result = result.Trim();
                     break;
                 case "RS":
                     // Returns 34 raw characters after the header, with no decoding.
                     if (dlFull >= 51)
                     {
-                        ck = str.Substring(16, 34);
+                        result = str.Substring(16, 34);
                     }
                     else
                     {
-                        ck = "";
+                        result = "";
                     }
                     break;
                 case "RE1":
-                    i1 = dlFull - 16;                    
-                    instr1 = "";
-                    if (dl_Data * 2 <= i1)
+                    afterHeader = dlFull - 16;                    
+                    data = "";
+                    if (dl_Data * 2 <= afterHeader)
                     {
-                        instr1 = str.Substring(16, dl_Data * 2);                        
-                        if (instr1 != "")
+                        data = str.Substring(16, dl_Data * 2);                        
+                        if (data != "")
                         {
-                            encode = EncodingIdentificator(instr1);                            
+                            encode = EncodingIdentificator(data);                            
                         }
                         else
                         {
@@ -358,21 +358,21 @@ namespace TK_2_Configurator
                     }
                     else
                     {
-                        encode = ("Reserv");
+                        encode = "Reserv";
                     }
-                    ck = encode;
-                    ck = ck.Trim();
+                    result = encode;
+                    result = result.Trim();
                     break;
                 case "CHS":
-                    i1 = dlFull - 16;                    
-                    instr1 = "";
-                    if (2 <= i1)
+                    afterHeader = dlFull - 16;                    
+                    data = "";
+                    if (2 <= afterHeader)
                     {
                         // Always one byte (2 characters), whatever dl_Data says.
-                        instr1 = str.Substring(16, 2);                        
-                        if (instr1 != "")
+                        data = str.Substring(16, 2);                        
+                        if (data != "")
                         {                            
-                            encode = instr1;                            
+                            encode = data;                            
                         }
                         else
                         {
@@ -383,18 +383,18 @@ namespace TK_2_Configurator
                     {
                         encode = "00";
                     }
-                    ck = encode;
-                    ck = ck.Trim();
+                    result = encode;
+                    result = result.Trim();
                     break;
                 case "CID":
-                    i1 = dlFull - 16;                   
-                    instr1 = "";
-                    if (dl_Data * 2 <= i1)
+                    afterHeader = dlFull - 16;                   
+                    data = "";
+                    if (dl_Data * 2 <= afterHeader)
                     {
-                        instr1 = str.Substring(16, dl_Data * 2);                        
-                        if (instr1 != "")
+                        data = str.Substring(16, dl_Data * 2);                        
+                        if (data != "")
                         {                            
-                            encode = instr1;                            
+                            encode = data;                            
                         }
                         else
                         {
@@ -405,38 +405,38 @@ namespace TK_2_Configurator
                     {
                         encode = "00";
                     }
-                    ck = encode;
-                    ck = ck.Trim();
+                    result = encode;
+                    result = result.Trim();
                     break;
                 case "TST":
                     // Reads 40 hex characters (20 bytes) and decodes them as text.
                     if (dlFull > 60)
                     {
-                        instr1 = "";
-                        instr1 = str.Substring(16, 40);                        
-                        if (instr1 != "")
+                        data = "";
+                        data = str.Substring(16, 40);                        
+                        if (data != "")
                         {
-                            ck = EncodingIdentificator(instr1);                           
+                            result = EncodingIdentificator(data);                           
                         }
                         else
                         {
-                            ck = "";
+                            result = "";
                         }
                     }
                     else
                     {
-                        ck = "";
+                        result = "";
                     }
                     break;
                 case "SN":
-                    i1 = dlFull - 16;                    
-                    instr1 = "";
-                    if (dl_Data * 2 <= i1)
+                    afterHeader = dlFull - 16;                    
+                    data = "";
+                    if (dl_Data * 2 <= afterHeader)
                     {
-                        instr1 = str.Substring(16, dl_Data * 2);                        
-                        if (instr1 != "")
+                        data = str.Substring(16, dl_Data * 2);                        
+                        if (data != "")
                         {                            
-                            encode = EncodingIdentificator(instr1);
+                            encode = EncodingIdentificator(data);
                         }
                         else
                         {
@@ -447,14 +447,14 @@ namespace TK_2_Configurator
                     {
                         encode = "01";
                     }
-                    ck = encode;
-                    ck = ck.Trim();
+                    result = encode;
+                    result = result.Trim();
                     break;
                 default:
-                    ck = "";
+                    result = "";
                     break;
             }
-            return ck;
+            return result;
         }
 
         /// <summary>
