@@ -528,11 +528,11 @@ namespace TK_2_Configurator
                 ErrorReadCOM = true;
             }
             string s = new string(BuffRX);
-            string[] g;
-            g = s.Split(new char[1] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-            if ((g.Length > 0))
+            string[] segments;
+            segments = s.Split(new char[1] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+            if ((segments.Length > 0))
             {
-                if (g[0].Length > 14)
+                if (segments[0].Length > 14)
                 {
                     // A reply whose first '|'-separated segment is longer than 14 characters
                     // counts as a success, even if a later read timed out or threw and set the
@@ -559,56 +559,56 @@ namespace TK_2_Configurator
         private string EncodingIdentificator(string ident)
         {
             string ret = "";
-            int icnt = ident.Length;
+            int hexLength = ident.Length;
             // An odd trailing digit is dropped. An input of zero or one character returns "".
-            if (icnt % 2 != 0)
+            if (hexLength % 2 != 0)
             {
-                icnt = icnt - 1;
+                hexLength = hexLength - 1;
             }
-            int ic0 = icnt / 2;
-            if (ic0 > 0)
+            int byteCount = hexLength / 2;
+            if (byteCount > 0)
             {
-                byte[] rx_nm = new byte[ic0];
-                int cntPos = 0;
-                int cntnm = 0;
-                string nnm;               
-                bool zf = false;
-                while (cntPos < icnt)
+                byte[] bytes = new byte[byteCount];
+                int position = 0;
+                int byteIndex = 0;
+                string pair;               
+                bool afterZero = false;
+                while (position < hexLength)
                 {
-                    nnm = ident.Substring(cntPos, 2);
+                    pair = ident.Substring(position, 2);
                     try
                     {
-                        rx_nm[cntnm] = Convert.ToByte(nnm, 16);
+                        bytes[byteIndex] = Convert.ToByte(pair, 16);
                     }
                     catch
                     {
                         // A pair that is not valid hex becomes byte 16 instead of throwing, so one
                         // bad pair does not lose the whole field.
-                        rx_nm[cntnm] = 16;
+                        bytes[byteIndex] = 16;
                     }
-                    if (rx_nm[cntnm] == 0)
+                    if (bytes[byteIndex] == 0)
                     {
-                        zf = true;
+                        afterZero = true;
                     }
                     // From the first zero byte on, that byte and every later one become a space.
                     // Callers trim the result, so the text ends at the terminator.
-                    if (zf == true)
+                    if (afterZero == true)
                     {
-                        rx_nm[cntnm] = 32;
+                        bytes[byteIndex] = 32;
                     }
-                    cntPos = cntPos + 2;
-                    cntnm++;
+                    position = position + 2;
+                    byteIndex++;
                 } 
-                ret = Encoding.GetEncoding(1251).GetString(rx_nm);
+                ret = Encoding.GetEncoding(1251).GetString(bytes);
             }
             return ret;
         }
 
 
         /// <summary>
-        /// Rebuilds every configuration table from the saved file. Everything is cleared first, so
-        /// a section missing from the file is left empty or at its default rather than holding
-        /// values from an earlier load.
+        /// Rebuilds every configuration table from the register map file. Everything is cleared
+        /// first, so a section missing from the file is left empty or at its default rather than
+        /// holding values from an earlier load.
         /// </summary>
         private void LoadFileConfiguration()
         {
@@ -711,12 +711,12 @@ namespace TK_2_Configurator
             // The file is read once per section tag, six passes in all. The row counter j restarts
             // at 0 on each pass, so rows fill in the order the tagged lines appear.
             string path2 = path + "\\" + fileNameTKConfiguration; 
-            string s1 = "VARTA816";
-            string s2 = "SERIAL";
-            string s3 = "IVENT";
-            string s4 = "IVENTR";
-            string s5 = "TOK";
-            string s6 = "IDENTIFICAT";           
+            string tagTK = "VARTA816";
+            string tagSerial = "SERIAL";
+            string tagEvent = "IVENT";
+            string tagRestore = "IVENTR";
+            string tagCurrent = "TOK";
+            string tagIdentificat = "IDENTIFICAT";           
             if (File.Exists(path2))
             {                
                 // Code page 1251 must match the encoding the file was written with. Otherwise
@@ -743,16 +743,14 @@ namespace TK_2_Configurator
                     {
                         s = s.Substring(0, s.Length - 1);
                         string[] str2 = s.Split(',');
-                        int numb;                       
-                        numb = str2.Length;                        
                         // A line must have exactly 12 comma-separated fields. Field 0 is the tag,
                         // compared after trimming and upper-casing, so the tag is
                         // case-insensitive.
-                        if (numb == 12)
+                        if (str2.Length == 12)
                         {
                             string str3;                            
                             str3 = str2[0].Trim().ToUpper();
-                            if (str3 == s1)
+                            if (str3 == tagTK)
                             {
                                 // Fields 1 to 9 go to columns 0 to 8, and the last two fields are
                                 // skipped. More matching lines than CONFIGTK has rows throw
@@ -785,13 +783,11 @@ namespace TK_2_Configurator
                     {
                         s = s.Substring(0, s.Length - 1);
                         string[] str2 = s.Split(',');
-                        int numb;                       
-                        numb = str2.Length;                       
-                        if (numb == 12)
+                        if (str2.Length == 12)
                         {
                             string str3;                            
                             str3 = str2[0].Trim().ToUpper();
-                            if (str3 == s3)
+                            if (str3 == tagEvent)
                             {                               
                                 // Fields 1 to 10 go to columns 0 to 9, and only the last field is
                                 // skipped.
@@ -821,13 +817,11 @@ namespace TK_2_Configurator
                     {
                         s = s.Substring(0, s.Length - 1);
                         string[] str2 = s.Split(',');
-                        int numb; 
-                        numb = str2.Length;                       
-                        if (numb == 12)
+                        if (str2.Length == 12)
                         {
                             string str3;                           
                             str3 = str2[0].Trim().ToUpper();
-                            if (str3 == s4)
+                            if (str3 == tagRestore)
                             {                               
                                 for (int ii = 1; ii < str2.Length - 1; ii++)
                                 {
@@ -855,13 +849,11 @@ namespace TK_2_Configurator
                     {
                         s = s.Substring(0, s.Length - 1);
                         string[] str2 = s.Split(',');
-                        int numb;
-                        numb = str2.Length;                       
-                        if (numb == 12)
+                        if (str2.Length == 12)
                         {
                             string str3;                            
                             str3 = str2[0].Trim().ToUpper();
-                            if (str3 == s5)
+                            if (str3 == tagCurrent)
                             {                              
                                 for (int ii = 1; ii < str2.Length - 1; ii++)
                                 {
@@ -889,13 +881,11 @@ namespace TK_2_Configurator
                     {
                         s = s.Substring(0, s.Length - 1);
                         string[] str2 = s.Split(',');
-                        int numb;
-                        numb = str2.Length;                       
-                        if (numb == 12)
+                        if (str2.Length == 12)
                         {
                             string str3;                           
                             str3 = str2[0].Trim().ToUpper();
-                            if (str3 == s6)
+                            if (str3 == tagIdentificat)
                             {                               
                                 for (int ii = 1; ii < str2.Length - 1; ii++)
                                 {
@@ -923,13 +913,11 @@ namespace TK_2_Configurator
                     {
                         s = s.Substring(0, s.Length - 1);
                         string[] str2 = s.Split(',');
-                        int numb;                       
-                        numb = str2.Length;                        
-                        if (numb == 12)
+                        if (str2.Length == 12)
                         {
                             string str3;                            
                             str3 = str2[0].Trim().ToUpper();
-                            if (str3 == s2)
+                            if (str3 == tagSerial)
                             {
                                 // Same layout as the first pass: fields 1 to 9 are kept, and field
                                 // 7 is copied into SERIAL.
