@@ -8,8 +8,8 @@ namespace TK_2_Configurator
     {
         /// <summary>
         /// Reads the device into the form, one table at a time in this order: TK, IE, IR, CR, IL,
-        /// then SERIAL. Each row supplies its name (column 0), address (3), length (4), access (5)
-        /// and type (6). The first failed read stops all later tables and marks the label red.
+        /// then SERIAL. Each row supplies its name (column 0), register index (3), sub-index (4),
+        /// length (5) and type (6). The first failed read stops all later tables and marks the label red.
         /// </summary>
         private void toolStripButton_Load_Configuration_Click(object sender, EventArgs e)
         {
@@ -70,7 +70,7 @@ namespace TK_2_Configurator
             progressBar1.Value = 0;
 
 
-            int i9 = 0;
+            int row = 0;
             // SumElement is reused from here on as the progress position.
             SumElement = 0;
 
@@ -83,26 +83,26 @@ namespace TK_2_Configurator
 
             if (fPort)
             {
-                while (i9 < CONFIGTK.GetLength(0) && !fError)
+                while (row < CONFIGTK.GetLength(0) && !fError)
                 {
-                    string NameConfig = CONFIGTK[i9, 0];
+                    string NameConfig = CONFIGTK[row, 0];
                     // Once a row with an empty name is met, fFlag stays false for the rest of this
                     // table. Every later row is then treated as NOP without touching the device.
                     // The write loops instead reset the flag per row, so there only the empty row
                     // itself is skipped.
                     if (NameConfig == "") { fFlag = false; }
 
-                    string AdrData = CONFIGTK[i9, 3];
-                    string LenData = CONFIGTK[i9, 4];
-                    string Access = CONFIGTK[i9, 5];
-                    string TypeData = CONFIGTK[i9, 6];
+                    string AdrData = CONFIGTK[row, 3];
+                    string SubIndex = CONFIGTK[row, 4];
+                    string DataLength = CONFIGTK[row, 5];
+                    string TypeData = CONFIGTK[row, 6];
 
 
 
                     string ReadData = "XXXX";
                     if (fFlag)
                     {
-                        ReadData = (ReadDataCom(AdrDevice, AdrData, LenData, Access, TypeData));
+                        ReadData = ReadDataCom(AdrDevice, AdrData, SubIndex, DataLength, TypeData);
                     }
                     else { ReadData = ""; TypeData = "NOP"; }
 
@@ -133,8 +133,7 @@ namespace TK_2_Configurator
                                 break;
 
                             case "ON":
-                                int dlinnaON = ReadData.Length;
-                                if (dlinnaON > 15) { ReadData = ReadData.Substring(0, 15); }
+                                if (ReadData.Length > 15) { ReadData = ReadData.Substring(0, 15); }
                                 textBox_ObjectName.Text = ReadData;
                                 break;
 
@@ -242,25 +241,23 @@ namespace TK_2_Configurator
                                 break;
 
                             case "PR1":
-                                string str = ReadData;
-                                int numtype = 0;
+                                int protocol1 = 0;
                                 // The reply is a hex item number, for example "03" selects index
                                 // 3. A value that does not parse selects item 0. The parsed value
                                 // must be below the combo's item count, because SelectedIndex
                                 // throws outside that range.
-                                try { numtype = Convert.ToInt32(str, 16); }
-                                catch { numtype = 0; }
+                                try { protocol1 = Convert.ToInt32(ReadData, 16); }
+                                catch { protocol1 = 0; }
 
-                                comboBox_Protocol1.SelectedIndex = numtype;
+                                comboBox_Protocol1.SelectedIndex = protocol1;
                                 break;
 
                             case "PR2":
-                                string str1 = ReadData;
-                                int numtype1 = 0;
-                                try { numtype1 = Convert.ToInt32(str1, 16); }
-                                catch { numtype1 = 0; }
+                                int protocol2 = 0;
+                                try { protocol2 = Convert.ToInt32(ReadData, 16); }
+                                catch { protocol2 = 0; }
 
-                                comboBox_Protocol2.SelectedIndex = numtype1;
+                                comboBox_Protocol2.SelectedIndex = protocol2;
 
 
                                 break;
@@ -282,13 +279,13 @@ namespace TK_2_Configurator
                                 break;
 
                             case "PTH1":
-                                int rez11 = 0;
+                                int hour1 = 0;
                                 // The device sends the hour as hex and it is shown as two decimal
                                 // digits, for example "0C" gives 12 and then "12". TK now holds
                                 // this decimal text, not the raw reply. An unparsable reply
                                 // becomes "00".
-                                try { rez11 = Convert.ToInt32(ReadData, 16); } catch { rez11 = 0; }
-                                textBox_Hour1.Text = rez11.ToString("D2");
+                                try { hour1 = Convert.ToInt32(ReadData, 16); } catch { hour1 = 0; }
+                                textBox_Hour1.Text = hour1.ToString("D2");
                                 TK[cNum, 0] = textBox_Hour1.Text;
 
                                 // The minute check runs here too, after the hour has been set, as
@@ -299,9 +296,9 @@ namespace TK_2_Configurator
                                 break;
 
                             case "PTH2":
-                                int rez12 = 0;
-                                try { rez12 = Convert.ToInt32(ReadData, 16); } catch { rez12 = 0; }
-                                textBox_Hour2.Text = rez12.ToString("D2");
+                                int hour2 = 0;
+                                try { hour2 = Convert.ToInt32(ReadData, 16); } catch { hour2 = 0; }
+                                textBox_Hour2.Text = hour2.ToString("D2");
                                 TK[cNum, 0] = textBox_Hour2.Text;
 
                                 CheckHour2();
@@ -310,9 +307,9 @@ namespace TK_2_Configurator
                                 break;
 
                             case "PTM1":
-                                int rez21 = 0;
-                                try { rez21 = Convert.ToInt32(ReadData, 16); } catch { rez21 = 0; }
-                                textBox_Minute1.Text = rez21.ToString("D2");
+                                int minute1 = 0;
+                                try { minute1 = Convert.ToInt32(ReadData, 16); } catch { minute1 = 0; }
+                                textBox_Minute1.Text = minute1.ToString("D2");
                                 TK[cNum, 0] = textBox_Minute1.Text;
 
                                 CheckMinute1();
@@ -321,9 +318,9 @@ namespace TK_2_Configurator
 
                             case "PTM2":
 
-                                int rez22 = 0;
-                                try { rez22 = Convert.ToInt32(ReadData, 16); } catch { rez22 = 0; }
-                                textBox_Minute2.Text = rez22.ToString("D2");
+                                int minute2 = 0;
+                                try { minute2 = Convert.ToInt32(ReadData, 16); } catch { minute2 = 0; }
+                                textBox_Minute2.Text = minute2.ToString("D2");
                                 TK[cNum, 0] = textBox_Minute2.Text;
 
                                 CheckMinute2();
@@ -334,7 +331,7 @@ namespace TK_2_Configurator
 
                         // The index advances only after a good read. On failure the loop ends
                         // through fError instead.
-                        i9++;
+                        row++;
                         SumElement++;
                         progressBar1.Value = SumElement;
                     }
@@ -351,24 +348,24 @@ namespace TK_2_Configurator
                 // Each following table runs only if every earlier read succeeded.
                 if (!fError)
                 {
-                    i9 = 0;
+                    row = 0;
                     fFlag = true;
-                    while (i9 < CONFIGIE.GetLength(0) && !fError)
+                    while (row < CONFIGIE.GetLength(0) && !fError)
                     {
-                        string NameConfig = CONFIGIE[i9, 0];
+                        string NameConfig = CONFIGIE[row, 0];
                         if (NameConfig == "") { fFlag = false; }
 
-                        string AdrData = CONFIGIE[i9, 3];
-                        string LenData = CONFIGIE[i9, 4];
-                        string Access = CONFIGIE[i9, 5];
-                        string TypeData = CONFIGIE[i9, 6];
+                        string AdrData = CONFIGIE[row, 3];
+                        string SubIndex = CONFIGIE[row, 4];
+                        string DataLength = CONFIGIE[row, 5];
+                        string TypeData = CONFIGIE[row, 6];
 
 
 
                         string ReadData = "XXXX";
                         if (fFlag)
                         {
-                            ReadData = (ReadDataCom(AdrDevice, AdrData, LenData, Access, TypeData));
+                            ReadData = ReadDataCom(AdrDevice, AdrData, SubIndex, DataLength, TypeData);
                         }
                         else { ReadData = ""; TypeData = "NOP"; }
 
@@ -383,19 +380,19 @@ namespace TK_2_Configurator
                                     // The table row number selects the IE slot and the EventCode
                                     // box. Rows beyond IE.Length are read from the device but not
                                     // kept.
-                                    if (i9 < IE.Length)
+                                    if (row < IE.Length)
                                     {
-                                        IE[i9] = ReadData; EventCode[i9].Text = ReadData;
+                                        IE[row] = ReadData; EventCode[row].Text = ReadData;
                                     }
                                     break;
 
                                 case "NOP":
-                                    if (i9 < IE.Length)
+                                    if (row < IE.Length)
                                     {
                                         // Empty rows, and every row after one, reset the event
                                         // code to "000".
-                                        IE[i9] = "000";
-                                        EventCode[i9].Text = "000";
+                                        IE[row] = "000";
+                                        EventCode[row].Text = "000";
                                     }
                                     break;
                             }
@@ -409,31 +406,31 @@ namespace TK_2_Configurator
                             progressBar1.Value = progressBar1.Maximum;
                         }
 
-                        i9++;
+                        row++;
                         SumElement++;
                         progressBar1.Value = SumElement;
                     }
                 }
                 if (!fError)
                 {
-                    i9 = 0;
+                    row = 0;
                     fFlag = true;
-                    while (i9 < CONFIGIR.GetLength(0) && !fError)
+                    while (row < CONFIGIR.GetLength(0) && !fError)
                     {
-                        string NameConfig = CONFIGIR[i9, 0];
+                        string NameConfig = CONFIGIR[row, 0];
                         if (NameConfig == "") { fFlag = false; }
 
-                        string AdrData = CONFIGIR[i9, 3];
-                        string LenData = CONFIGIR[i9, 4];
-                        string Access = CONFIGIR[i9, 5];
-                        string TypeData = CONFIGIR[i9, 6];
+                        string AdrData = CONFIGIR[row, 3];
+                        string SubIndex = CONFIGIR[row, 4];
+                        string DataLength = CONFIGIR[row, 5];
+                        string TypeData = CONFIGIR[row, 6];
 
 
 
                         string ReadData = "XXXX";
                         if (fFlag)
                         {
-                            ReadData = (ReadDataCom(AdrDevice, AdrData, LenData, Access, TypeData));
+                            ReadData = ReadDataCom(AdrDevice, AdrData, SubIndex, DataLength, TypeData);
                         }
                         else { ReadData = ""; TypeData = "NOP"; }
 
@@ -445,17 +442,17 @@ namespace TK_2_Configurator
                             switch (TypeData)
                             {
                                 case "IR":
-                                    if (i9 < IR.Length)
+                                    if (row < IR.Length)
                                     {
-                                        IR[i9] = ReadData; EventRCode[i9].Text = ReadData;
+                                        IR[row] = ReadData; EventRCode[row].Text = ReadData;
                                     }
                                     break;
 
                                 case "NOP":
-                                    if (i9 < IR.Length)
+                                    if (row < IR.Length)
                                     {
-                                        IR[i9] = "000";
-                                        EventRCode[i9].Text = "000";
+                                        IR[row] = "000";
+                                        EventRCode[row].Text = "000";
                                     }
                                     break;
 
@@ -469,31 +466,31 @@ namespace TK_2_Configurator
                             progressBar1.Value = progressBar1.Maximum;
                         }
 
-                        i9++;
+                        row++;
                         SumElement++;
                         progressBar1.Value = SumElement;
                     }
                 }
                 if (!fError)
                 {
-                    i9 = 0;
+                    row = 0;
                     fFlag = true;
-                    while (i9 < CONFIGCR.GetLength(0) && !fError)
+                    while (row < CONFIGCR.GetLength(0) && !fError)
                     {
-                        string NameConfig = CONFIGCR[i9, 0];
+                        string NameConfig = CONFIGCR[row, 0];
                         if (NameConfig == "") { fFlag = false; }
 
-                        string AdrData = CONFIGCR[i9, 3];
-                        string LenData = CONFIGCR[i9, 4];
-                        string Access = CONFIGCR[i9, 5];
-                        string TypeData = CONFIGCR[i9, 6];
+                        string AdrData = CONFIGCR[row, 3];
+                        string SubIndex = CONFIGCR[row, 4];
+                        string DataLength = CONFIGCR[row, 5];
+                        string TypeData = CONFIGCR[row, 6];
 
 
 
                         string ReadData = "XXXX";
                         if (fFlag)
                         {
-                            ReadData = (ReadDataCom(AdrDevice, AdrData, LenData, Access, TypeData));
+                            ReadData = ReadDataCom(AdrDevice, AdrData, SubIndex, DataLength, TypeData);
                         }
                         else { ReadData = ""; TypeData = "NOP"; }
 
@@ -504,19 +501,19 @@ namespace TK_2_Configurator
                             switch (TypeData)
                             {
                                 case "CR":
-                                    if (i9 < CR.Length)
+                                    if (row < CR.Length)
                                     {
-                                        CR[i9] = ReadData; Current_Code[i9].Text = ReadData;
+                                        CR[row] = ReadData; Current_Code[row].Text = ReadData;
                                     }
                                     break;
 
 
                                 case "NOP":
-                                    if (i9 < CR.Length)
+                                    if (row < CR.Length)
                                     {
                                         // Slots without a configured row default to "0,0".
-                                        CR[i9] = "0,0";
-                                        Current_Code[i9].Text = "0,0";
+                                        CR[row] = "0,0";
+                                        Current_Code[row].Text = "0,0";
                                     }
                                     break;
                             }
@@ -529,28 +526,28 @@ namespace TK_2_Configurator
                             progressBar1.Value = progressBar1.Maximum;
                         }
 
-                        i9++;
+                        row++;
                         SumElement++;
                         progressBar1.Value = SumElement;
                     }
                 }
                 if (!fError)
                 {
-                    i9 = 0;
+                    row = 0;
                     fFlag = true;
-                    while (i9 < CONFIGIL.GetLength(0) && !fError)
+                    while (row < CONFIGIL.GetLength(0) && !fError)
                     {
-                        string NameConfig = CONFIGIL[i9, 0];
+                        string NameConfig = CONFIGIL[row, 0];
                         if (NameConfig == "") { fFlag = false; }
-                        string AdrData = CONFIGIL[i9, 3];
-                        string LenData = CONFIGIL[i9, 4];
-                        string Access = CONFIGIL[i9, 5];
-                        string TypeData = CONFIGIL[i9, 6];
+                        string AdrData = CONFIGIL[row, 3];
+                        string SubIndex = CONFIGIL[row, 4];
+                        string DataLength = CONFIGIL[row, 5];
+                        string TypeData = CONFIGIL[row, 6];
 
                         string ReadData = "XXXX";
                         if (fFlag)
                         {
-                            ReadData = (ReadDataCom(AdrDevice, AdrData, LenData, Access, TypeData));
+                            ReadData = ReadDataCom(AdrDevice, AdrData, SubIndex, DataLength, TypeData);
                         }
                         else { ReadData = ""; TypeData = "NOP"; }
 
@@ -562,19 +559,19 @@ namespace TK_2_Configurator
                             switch (TypeData)
                             {
                                 case "IL":
-                                    if (i9 < IL.Length)
+                                    if (row < IL.Length)
                                     {
-                                        IL[i9] = ReadData; Identificat[i9].Text = ReadData;
+                                        IL[row] = ReadData; Identificat[row].Text = ReadData;
                                     }
                                     break;
 
                                 case "NOP":
-                                    if (i9 < IL.Length)
+                                    if (row < IL.Length)
                                     {
                                         // The default identifier is 1-based, so row 0 gets
                                         // "Identifier 1".
-                                        IL[i9] = "Identifier " + (i9 + 1).ToString();
-                                        Identificat[i9].Text = IL[i9];
+                                        IL[row] = "Identifier " + (row + 1).ToString();
+                                        Identificat[row].Text = IL[row];
                                     }
                                     break;
 
@@ -588,7 +585,7 @@ namespace TK_2_Configurator
                             progressBar1.Value = progressBar1.Maximum;
                         }
 
-                        i9++;
+                        row++;
                         SumElement++;
                         progressBar1.Value = SumElement;
                     }
@@ -596,33 +593,33 @@ namespace TK_2_Configurator
 
                 if (!fError)
                 {
-                    i9 = 0;
+                    row = 0;
                     fFlag = true;
                     // This loop ignores fError and runs to the end of the table. Each reply,
                     // whatever it holds, goes into SERIAL along with its type. Success is then
                     // reported, because every earlier table has already passed.
-                    while (i9 < CONFIGSERIAL.GetLength(0))
+                    while (row < CONFIGSERIAL.GetLength(0))
                     {
-                        string NameConfig = CONFIGSERIAL[i9, 0];
+                        string NameConfig = CONFIGSERIAL[row, 0];
                         if (NameConfig == "") { fFlag = false; }
 
-                        string AdrData = CONFIGSERIAL[i9, 3];
-                        string LenData = CONFIGSERIAL[i9, 4];
-                        string Access = CONFIGSERIAL[i9, 5];
-                        string TypeData = CONFIGSERIAL[i9, 6];
+                        string AdrData = CONFIGSERIAL[row, 3];
+                        string SubIndex = CONFIGSERIAL[row, 4];
+                        string DataLength = CONFIGSERIAL[row, 5];
+                        string TypeData = CONFIGSERIAL[row, 6];
 
                         string ReadData = "";
                         if (fFlag)
                         {
-                            ReadData = (ReadDataCom(AdrDevice, AdrData, LenData, Access, TypeData));
+                            ReadData = ReadDataCom(AdrDevice, AdrData, SubIndex, DataLength, TypeData);
                         }
                         else { ReadData = ""; TypeData = ""; }
 
                         // Empty rows store an empty reply and an empty type, not NOP.
-                        SERIAL[i9, 0] = ReadData;
-                        SERIAL[i9, 1] = TypeData;
+                        SERIAL[row, 0] = ReadData;
+                        SERIAL[row, 1] = TypeData;
 
-                        i9++;
+                        row++;
                         SumElement++;
                         progressBar1.Value = SumElement;
                     }
@@ -823,7 +820,7 @@ namespace TK_2_Configurator
             // the 50 extra steps keep the bar below Maximum until success.
             DlinnaPB = Sum + 50;
             int cNum = -1;
-            int i9 = 0;
+            int row = 0;
             Sum = 0;
             progressBar1.Maximum = DlinnaPB;
             progressBar1.Value = 0;
@@ -837,11 +834,11 @@ namespace TK_2_Configurator
                 string Adr = AdrDevice.ToString("X2");
                 bool fFlag = true;
 
-                while (i9 < CONFIGTK.GetLength(0))//=====tehkarta
+                while (row < CONFIGTK.GetLength(0))//=====tehkarta
                 {
                     fFlag = true;
 
-                    string NameConfig = CONFIGTK[i9, 0];
+                    string NameConfig = CONFIGTK[row, 0];
                     if (NameConfig == "") { fFlag = false; }
 
                     if (fFlag)
@@ -849,15 +846,15 @@ namespace TK_2_Configurator
                         // fError is cleared at the start of each non-empty row. A failed row
                         // ends its table, and no later table is started.
                         fError = false;
-                        string AdrData = CONFIGTK[i9, 3];
-                        string LenData = CONFIGTK[i9, 4];
-                        // The length field must be two characters in the frame, for example "8"
+                        string AdrData = CONFIGTK[row, 3];
+                        string SubIndex = CONFIGTK[row, 4];
+                        // The sub-index must be two characters in the frame, for example "8"
                         // becomes "08".
-                        if (LenData.Length < 2) { LenData = "0" + LenData; }
-                        string Access = CONFIGTK[i9, 5];
-                        string TypeData = CONFIGTK[i9, 6];
-                        string ZpsEnc = CONFIGTK[i9, 7];
-                        string AccessWrite = CONFIGTK[i9, 8];
+                        if (SubIndex.Length < 2) { SubIndex = "0" + SubIndex; }
+                        string DataLength = CONFIGTK[row, 5];
+                        string TypeData = CONFIGTK[row, 6];
+                        string DataFormat = CONFIGTK[row, 7];
+                        string AccessWrite = CONFIGTK[row, 8];
 
 
                         String CodeWindows = "";
@@ -866,159 +863,159 @@ namespace TK_2_Configurator
                         if (cNum >= 0) { TextData = TK[cNum, 0]; }
                         // Rows marked "T" are sent as text converted by StringToCode_win1251. All
                         // other rows send the stored string unchanged.
-                        if (ZpsEnc == "T") { CodeWindows = StringToCode_win1251(TextData); }
+                        if (DataFormat == "T") { CodeWindows = StringToCode_win1251(TextData); }
                         else { CodeWindows = TextData; }
 
                         // Frame layout: control byte "02", then device address as two hex digits
-                        // (5 gives "05"), data address, length, access and payload. A write counts
-                        // as successful only when the reply equals this header without the
+                        // (5 gives "05"), register index, sub-index, length and payload. A write
+                        // counts as successful only when the reply equals this header without the
                         // payload.
-                        string WriteCom1 = ControlByte + Adr + AdrData + LenData + Access;
-                        string WriteCom2 = ControlByte + Adr + AdrData + LenData + Access + CodeWindows;
+                        string ReplyHeader = ControlByte + Adr + AdrData + SubIndex + DataLength;
+                        string WriteCom = ControlByte + Adr + AdrData + SubIndex + DataLength + CodeWindows;
 
 
                         // TK rows are sent only when column 8 is "RW". The IE, IR and IL loops
                         // below send every non-empty row regardless of column 8.
                         if (AccessWrite == "RW")
                         {
-                            string ReadCom = WriteDataCom(WriteCom2);
-                            if (WriteCom1 != ReadCom) { fError = true; }
+                            string ReadCom = WriteDataCom(WriteCom);
+                            if (ReplyHeader != ReadCom) { fError = true; }
                         }
                     }
 
                     if (fError) { break; }
-                    i9++;
+                    row++;
                     // The bar shows the count before the increment, so it stops one short of the
                     // row count. Only success sets it to Maximum.
                     progressBar1.Value = Sum++;
 
                 }
 
-                i9 = 0;
-                while (i9 < CONFIGIE.GetLength(0) && !fError)////------Type IE
+                row = 0;
+                while (row < CONFIGIE.GetLength(0) && !fError)////------Type IE
                 {
                     fFlag = true;
 
-                    string NameConfig = CONFIGIE[i9, 0];
+                    string NameConfig = CONFIGIE[row, 0];
                     if (NameConfig == "") { fFlag = false; }
 
                     if (fFlag)
                     {
                         fError = false;
-                        string AdrData = CONFIGIE[i9, 3];
-                        string LenData = CONFIGIE[i9, 4];
-                        if (LenData.Length < 2) { LenData = "0" + LenData; }
-                        string Access = CONFIGIE[i9, 5];
-                        string TypeData = CONFIGIE[i9, 6];
-                        string ZpsEnc = CONFIGIE[i9, 7];
-                        string AccessWrite = CONFIGIE[i9, 8];
+                        string AdrData = CONFIGIE[row, 3];
+                        string SubIndex = CONFIGIE[row, 4];
+                        if (SubIndex.Length < 2) { SubIndex = "0" + SubIndex; }
+                        string DataLength = CONFIGIE[row, 5];
+                        string TypeData = CONFIGIE[row, 6];
+                        string DataFormat = CONFIGIE[row, 7];
+                        string AccessWrite = CONFIGIE[row, 8];
 
 
                         String CodeWindows = "";
                         string TextData = "";
-                        // The position in CONFIGIE is the slot in IE, so row i9 sends IE[i9].
-                        TextData = IE[i9];
+                        // The position in CONFIGIE is the slot in IE, so row row sends IE[row].
+                        TextData = IE[row];
 
-                        if (ZpsEnc == "T") { CodeWindows = StringToCode_win1251(TextData); }
+                        if (DataFormat == "T") { CodeWindows = StringToCode_win1251(TextData); }
                         else { CodeWindows = TextData; }
 
-                        string WriteCom1 = ControlByte + Adr + AdrData + LenData + Access;
-                        string WriteCom2 = ControlByte + Adr + AdrData + LenData + Access + CodeWindows;
+                        string ReplyHeader = ControlByte + Adr + AdrData + SubIndex + DataLength;
+                        string WriteCom = ControlByte + Adr + AdrData + SubIndex + DataLength + CodeWindows;
 
 
  
-                            string ReadCom = WriteDataCom(WriteCom2);
-                            if (WriteCom1 != ReadCom) { fError = true; }
+                            string ReadCom = WriteDataCom(WriteCom);
+                            if (ReplyHeader != ReadCom) { fError = true; }
                         
                     }
 
                     if (fError) { break; }
-                    i9++;
+                    row++;
                     progressBar1.Value = Sum++;
 
                 }
 
-                i9 = 0;
-                while (i9 < CONFIGIR.GetLength(0) && !fError)//=====Type IR
+                row = 0;
+                while (row < CONFIGIR.GetLength(0) && !fError)//=====Type IR
                 {
                     fFlag = true;
 
-                    string NameConfig = CONFIGIR[i9, 0];
+                    string NameConfig = CONFIGIR[row, 0];
                     if (NameConfig == "") { fFlag = false; }
 
                     if (fFlag)
                     {
                         fError = false;
-                        string AdrData = CONFIGIR[i9, 3];
-                        string LenData = CONFIGIR[i9, 4];
-                        if (LenData.Length < 2) { LenData = "0" + LenData; }
-                        string Access = CONFIGIR[i9, 5];
-                        string TypeData = CONFIGIR[i9, 6];
-                        string ZpsEnc = CONFIGIR[i9, 7];
-                        string AccessWrite = CONFIGIR[i9, 8];
+                        string AdrData = CONFIGIR[row, 3];
+                        string SubIndex = CONFIGIR[row, 4];
+                        if (SubIndex.Length < 2) { SubIndex = "0" + SubIndex; }
+                        string DataLength = CONFIGIR[row, 5];
+                        string TypeData = CONFIGIR[row, 6];
+                        string DataFormat = CONFIGIR[row, 7];
+                        string AccessWrite = CONFIGIR[row, 8];
 
 
                         String CodeWindows = "";
                         string TextData = "";
-                        TextData = IR[i9];
-                        if (ZpsEnc == "T") { CodeWindows = StringToCode_win1251(TextData); }
+                        TextData = IR[row];
+                        if (DataFormat == "T") { CodeWindows = StringToCode_win1251(TextData); }
                         else { CodeWindows = TextData; }
 
-                        string WriteCom1 = ControlByte + Adr + AdrData + LenData + Access;
-                        string WriteCom2 = ControlByte + Adr + AdrData + LenData + Access + CodeWindows;
+                        string ReplyHeader = ControlByte + Adr + AdrData + SubIndex + DataLength;
+                        string WriteCom = ControlByte + Adr + AdrData + SubIndex + DataLength + CodeWindows;
 
 
    
-                            string ReadCom = WriteDataCom(WriteCom2);
-                            if (WriteCom1 != ReadCom) { fError = true; }
+                            string ReadCom = WriteDataCom(WriteCom);
+                            if (ReplyHeader != ReadCom) { fError = true; }
  
                     }
 
                     if (fError) { break; }
-                    i9++;
+                    row++;
                     progressBar1.Value = Sum++;
                 }
 
 
-                i9 = 0;
-                while (i9 < CONFIGIL.GetLength(0) && !fError)//=Type IL
+                row = 0;
+                while (row < CONFIGIL.GetLength(0) && !fError)//=Type IL
                 {
                     fFlag = true;
 
-                    string NameConfig = CONFIGIL[i9, 0];
+                    string NameConfig = CONFIGIL[row, 0];
                     if (NameConfig == "") { fFlag = false; }
 
                     if (fFlag)
                     {
                         fError = false;
-                        string AdrData = CONFIGIL[i9, 3];
-                        string LenData = CONFIGIL[i9, 4];
-                        if (LenData.Length < 2) { LenData = "0" + LenData; }
-                        string Access = CONFIGIL[i9, 5];
-                        string TypeData = CONFIGIL[i9, 6];
-                        string ZpsEnc = CONFIGIL[i9, 7];
-                        string AccessWrite = CONFIGIL[i9, 8];
+                        string AdrData = CONFIGIL[row, 3];
+                        string SubIndex = CONFIGIL[row, 4];
+                        if (SubIndex.Length < 2) { SubIndex = "0" + SubIndex; }
+                        string DataLength = CONFIGIL[row, 5];
+                        string TypeData = CONFIGIL[row, 6];
+                        string DataFormat = CONFIGIL[row, 7];
+                        string AccessWrite = CONFIGIL[row, 8];
 
 
                         String CodeWindows = "";
                         string TextData = "";
-                        TextData = IL[i9];
-                        if (ZpsEnc == "T") { CodeWindows = StringToCode_win1251(TextData); }
+                        TextData = IL[row];
+                        if (DataFormat == "T") { CodeWindows = StringToCode_win1251(TextData); }
                         else { CodeWindows = TextData; }
 
-                        string WriteCom1 = ControlByte + Adr + AdrData + LenData + Access;
-                        string WriteCom2 = ControlByte + Adr + AdrData + LenData + Access + CodeWindows;
+                        string ReplyHeader = ControlByte + Adr + AdrData + SubIndex + DataLength;
+                        string WriteCom = ControlByte + Adr + AdrData + SubIndex + DataLength + CodeWindows;
 
 
 
-                            string ReadCom = WriteDataCom(WriteCom2);
-                            if (WriteCom1 != ReadCom) { fError = true; }
+                            string ReadCom = WriteDataCom(WriteCom);
+                            if (ReplyHeader != ReadCom) { fError = true; }
 
 
                     }
 
                     if (fError) { break; }
-                    i9++;
+                    row++;
                     progressBar1.Value = Sum++;
                 }
 
