@@ -20,23 +20,23 @@ namespace TK_2_Configurator
         {
             string str = "";
             System.Text.Encoding CodePage1251 = System.Text.Encoding.GetEncoding(1251);
-            byte[] bt = CodePage1251.GetBytes(text);
-            int x = bt.Length;
+            byte[] bytes = CodePage1251.GetBytes(text);
+            int count = bytes.Length;
             // Keeps the array at least one element long. An empty input still joins to "".
-            if (x <= 0)
+            if (count <= 0)
             {
-                x = 1;
+                count = 1;
             }
-            string[] y = new string[x];
+            string[] hexPairs = new string[count];
 
 
 
 
-            for (int i = 0; i < bt.Length; i++)
+            for (int i = 0; i < bytes.Length; i++)
             {
-                y[i] = bt[i].ToString("X2");
+                hexPairs[i] = bytes[i].ToString("X2");
             }
-            str = string.Join("", y);
+            str = string.Join("", hexPairs);
             return str;
 
         }
@@ -54,60 +54,58 @@ namespace TK_2_Configurator
             string Servise_Str = System.Text.Encoding.ASCII.GetString(bts2);
 
             StringBuilder Servise_Strb = new StringBuilder(Servise_Str);
-            char PSTX = Servise_Strb[1];
-            char PV = Servise_Strb[2];
-            int countNSTXinfullPacket = -1;
-            bool FlagFind = false;
-            string VvesdUpper = "";
-            string SubPart0 = "";
+            char replyStart = Servise_Strb[1];
+            char replyEnd = Servise_Strb[2];
+            int replyLength = -1;
+            bool replyFound = false;
+            string reply = "";
+            string replyHead = "";
             int SumByte = 0;
             int i = 0;
-            int NN = 0;
-            string SumQS = "00";
-            int c = 0;
+            int value = 0;
+            string checksum = "00";
             // Reads the hex text two characters at a time. A pair that is not valid hex counts as
             // 0, and an odd last character is ignored.
             while (i < str.Length - 1)
             {
                 string temp = str.Substring(i, 2);
                 i = i + 2;
-                NN = 0;
+                value = 0;
                 try
                 {
-                    NN = Convert.ToInt32(temp, 16);
+                    value = Convert.ToInt32(temp, 16);
                 }
                 catch 
                 {
-                    NN = 0;                
+                    value = 0;                
                 }
-                SumByte = SumByte + NN;                
+                SumByte = SumByte + value;                
             }
             
             // The checksum is the plain sum of all byte values. X2 gives at least two digits and
             // more once the sum passes 255, so "0102" appends "0003" while a sum of 0x1F4 appends
             // "001F4".
-            string temp2 = SumByte.ToString("X2");
-            SumQS = "00" + temp2;
-            str = str + SumQS;
+            checksum = "00" + SumByte.ToString("X2");
+            str = str + checksum;
             // The first 14 characters of the sent packet are what a reply has to echo. The hex
             // text plus checksum must be at least 14 characters long, or Substring throws.
-            string SubPart0dd = str.Substring(0, 14);
+            string requestHead = str.Substring(0, 14);
             System.Text.ASCIIEncoding encoding = new System.Text.ASCIIEncoding();
 
             byte[] bytesMessage = encoding.GetBytes(str); // Кодируем текст
 
             // The frame is byte 1, then the ASCII hex, then byte 5, so the hex plus checksum must
             // fit in 254 bytes.
-            byte[] byteSS = new byte[256];
-            byteSS[0] = SOH;
+            byte[] frame = new byte[256];
+            frame[0] = SOH;
             
             for (int j = 0; j < bytesMessage.Length; j++)
             {
-                byteSS[j + 1] = bytesMessage[j];
+                frame[j + 1] = bytesMessage[j];
             }
-            byteSS[bytesMessage.Length + 1] = EOT;
+            frame[bytesMessage.Length + 1] = EOT;
 
-            int countbBytes = bytesMessage.Length + 2;
+            int frameLength = bytesMessage.Length + 2;
 
             // Открытие порта
            
@@ -149,7 +147,7 @@ namespace TK_2_Configurator
                         try
                         {
                             
-                            serialPort1.Write(byteSS, 0, countbBytes);
+                            serialPort1.Write(frame, 0, frameLength);
                             
                         }
                         catch (TimeoutException erre2)
@@ -166,54 +164,54 @@ namespace TK_2_Configurator
                     {
                         // The read size is only what is already buffered after the wait. Bytes
                         // arriving later are left for the next attempt.
-                        byte[] SS = new Byte[serialPort1.BytesToRead];
+                        byte[] received = new Byte[serialPort1.BytesToRead];
 
                         
-                        for (int UU = 0; UU < SS.Length; UU++)
+                        for (int n = 0; n < received.Length; n++)
                         {
-                            SS[UU] = 1;
+                            received[n] = 1;
                         }
                         
                         
                         serialPort1.ReadTimeout = 500;
 
-                        if (SS.Length > 0) serialPort1.Read(SS, 0, SS.Length);
+                        if (received.Length > 0) serialPort1.Read(received, 0, received.Length);
 
-                        string SSf = System.Text.Encoding.ASCII.GetString(SS);
+                        string receivedText = System.Text.Encoding.ASCII.GetString(received);
 
 
 
                         // The reply is taken from between the first byte 2 and the next byte 5
                         // after it. Both must be present.
-                        int index_of_PSTX = SSf.IndexOf(PSTX); // позиция первого похожего символа при сканировании вперёд
-                        int index_of_PV = SSf.IndexOf(PV, index_of_PSTX + 1); // позиция второго похожего символа после  первого при сканировании вперёд         
+                        int startIndex = receivedText.IndexOf(replyStart); // позиция первого похожего символа при сканировании вперёд
+                        int endIndex = receivedText.IndexOf(replyEnd, startIndex + 1); // позиция второго похожего символа после  первого при сканировании вперёд         
 
 
                         // Ответ найден
 
-                        if ((index_of_PSTX != -1) && (index_of_PV != -1))
+                        if ((startIndex != -1) && (endIndex != -1))
                         {
-                            // VvesdUpper is not reset between attempts, so it keeps the last reply
+                            // reply is not reset between attempts, so it keeps the last reply
                             // found.
-                            VvesdUpper = SSf.Substring(index_of_PSTX + 1, index_of_PV - index_of_PSTX - 1);
+                            reply = receivedText.Substring(startIndex + 1, endIndex - startIndex - 1);
 
 
                         }
                         // Корректность ответа определяется минимальной длинной 
-                        if (VvesdUpper.Length > 14)
+                        if (reply.Length > 14)
                         {
-                            SubPart0 = VvesdUpper.Substring(0, 14);
+                            replyHead = reply.Substring(0, 14);
 
 
-                            if (SubPart0dd == SubPart0)
+                            if (requestHead == replyHead)
                             {
-                                FlagFind = true;
+                                replyFound = true;
 
                             }
 
 
                         }
-                        if (FlagFind == true)
+                        if (replyFound == true)
                         {
                             break;
                         }
@@ -248,7 +246,6 @@ namespace TK_2_Configurator
 
                     }
                    
-                    c++;
                     
                 }
 
@@ -257,21 +254,20 @@ namespace TK_2_Configurator
                 if (ErrorReadCOM == false)
                 {
                     
-                    if (VvesdUpper.Length > 14)
+                    if (reply.Length > 14)
                     {
-                        SubPart0 = VvesdUpper.Substring(0, 14);
-                        countNSTXinfullPacket = VvesdUpper.Length;
+                        replyHead = reply.Substring(0, 14);
+                        replyLength = reply.Length;
 
                     }
 
 
-                    if (SubPart0dd == SubPart0)
+                    if (requestHead == replyHead)
                     {
 
                         // On a match, the reply is returned without its last two characters.
-                        string SubPart01 = VvesdUpper.Substring(0, countNSTXinfullPacket - 2);
+                        OutString = reply.Substring(0, replyLength - 2);
 
-                        OutString = SubPart01;
 
 
 
