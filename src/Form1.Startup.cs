@@ -350,7 +350,7 @@ namespace TK_2_Configurator
             numprotocol2 = 0;
 
             deviceAddresscomboBox.Items.Clear();
-            deviceAddresscomboBox.Items.Add("1".ToString());
+            deviceAddresscomboBox.Items.Add("1");
             deviceAddresscomboBox.SelectedIndex = 0;
             // Assigned after SelectedIndex so it overrides any value the change handler stored.
             AdrDevice = 1;
@@ -408,19 +408,19 @@ namespace TK_2_Configurator
         }
         private string FindDictionaryString(string MyName, int index)
         {
-            string Untitled="";
+            string DictionaryString="";
             // A null key returns the placeholder without scanning, because the loop exits on its
-            // first check once Untitled is no longer empty.
+            // first check once DictionaryString is no longer empty.
             if (MyName == null)
             {
-                Untitled = "???????";
+                DictionaryString = "???????";
             }
             // Rows are scanned in file order and the loop stops once a value is found, so the
             // first row whose key matches wins. Column 0 is the key, so index 0 returns the key
             // itself and indices 1 and 2 return the translations.
             for (int i = 0; i < Dictionary.Length; i++)
             {
-                if (Untitled != "")
+                if (DictionaryString != "")
                 {
                     break;
                 }
@@ -435,18 +435,18 @@ namespace TK_2_Configurator
                     {
                         if (s1[0].ToLower() == MyName.ToLower())
                         {
-                            Untitled = s1[index];
+                            DictionaryString = s1[index];
                         }
                     }
                 }
             }
             // Unmatched keys are shown as they are, so a missing translation still gives readable
             // text.
-            if (Untitled == "")
+            if (DictionaryString == "")
             {
-                Untitled = MyName;
+                DictionaryString = MyName;
             }
-            return Untitled;
+            return DictionaryString;
         }
         private string GetOSName()
         {
@@ -787,36 +787,36 @@ namespace TK_2_Configurator
         private void ReadDictionary()
         {
             string FileNameDictionary = path + "\\" + fileNameDictionary;
-            string S1 = "";
+            string line = "";
             LisDictionary.Clear();
             if (File.Exists(FileNameDictionary))
             {
                 // Code page 1251 is Windows Cyrillic. The file must be saved in that encoding or
                 // non-Latin translations are read as the wrong characters.
                 StreamReader read = new StreamReader(FileNameDictionary, Encoding.GetEncoding(1251));
-                S1 = "";
+                line = "";
                 // Reading stops at end of file or after the line whose first field, trimmed and
-                // lower-cased, equals "#end dictionary". S1 is overwritten below with that
+                // lower-cased, equals "#end dictionary". The line is overwritten below with that
                 // normalised field just for this test.
-                while ((S1 != null) && ( S1 != "#end dictionary"))
+                while ((line != null) && ( line != "#end dictionary"))
                 {
-                    S1 = read.ReadLine();
-                    if (!string.IsNullOrEmpty(S1) && S1.Trim(';') != "")
+                    line = read.ReadLine();
+                    if (!string.IsNullOrEmpty(line) && line.Trim(';') != "")
                     {
                         string[] s1;
-                        s1 = S1.Split(new char[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries);
-                        string s2 = s1[0].Substring(0, 1);
+                        s1 = line.Split(new char[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries);
+                        string firstChar = s1[0].Substring(0, 1);
                         // A kept line needs a key plus at least one more field and must not start
                         // with '#'. The whole raw line is stored and split again on every lookup.
-                        if ((s1.Length > 1) && (s2 != "#" ))
+                        if ((s1.Length > 1) && (firstChar != "#" ))
                         {
-                            string s3 = s1[0].Trim();
-                            if (s3 != "")
+                            string key = s1[0].Trim();
+                            if (key != "")
                             { 
-                            LisDictionary.Add(S1);
+                            LisDictionary.Add(line);
                             }
                         }
-                        S1 = s1[0].Trim().ToLower();
+                        line = s1[0].Trim().ToLower();
                     }
                 }
                 read.Close();
@@ -834,8 +834,8 @@ namespace TK_2_Configurator
                 // With no dictionary file, a single row without ';' is stored so Dictionary is
                 // always assigned. That row has one field, so FindDictionaryString returns the key
                 // for indices 1 and 2, and FindDictionaryIndex returns -1.
-                S1 = "?????????????????????????";
-                LisDictionary.Add(S1);
+                line = "?????????????????????????";
+                LisDictionary.Add(line);
                 try
                 {
                     Dictionary = LisDictionary.ToArray();
