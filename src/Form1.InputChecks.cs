@@ -11,8 +11,8 @@ namespace TK_2_Configurator
         {
             string IP_address = "";
             string IPString = ipa.Replace(" ", "");
-            Match IPadd = Regex.Match(IPString, patternIP);
-            if (IPadd.Success)
+            Match match = Regex.Match(IPString, patternIP);
+            if (match.Success)
             {
                 IP_address = IPString;
             }

@@ -746,12 +746,12 @@ namespace TK_2_Configurator
             {
                 System.IO.File.Delete(fn);
             }
-            StreamWriter Str_new = System.IO.File.CreateText(fn);
+            StreamWriter writer = System.IO.File.CreateText(fn);
             for (int i = 0; i < MyArray.Length; i++)
             {
-                Str_new.WriteLine(MyArray[i]);
+                writer.WriteLine(MyArray[i]);
             }
-            Str_new.Close();
+            writer.Close();
         }
         #endregion
 
