@@ -9,7 +9,8 @@ namespace TK_2_Configurator
         /// <summary>
         /// Reads the device into the form, one table at a time in this order: TK, IE, IR, CR, IL,
         /// then SERIAL. Each row supplies its name (column 0), register index (3), sub-index (4),
-        /// length (5) and type (6). The first failed read stops all later tables and marks the label red.
+        /// length (5) and type (6). The first failed read stops all later tables and marks the
+        /// label red.
         /// </summary>
         private void toolStripButton_Load_Configuration_Click(object sender, EventArgs e)
         {

@@ -796,8 +796,8 @@ namespace TK_2_Configurator
                 StreamReader read = new StreamReader(FileNameDictionary, Encoding.GetEncoding(1251));
                 line = "";
                 // Reading stops at end of file or after the line whose first field, trimmed and
-                // lower-cased, equals "#end dictionary". The line is overwritten below with that
-                // normalised field just for this test.
+                // lower-cased, equals "#end dictionary". The line is overwritten below with
+                // that normalised field just for this test.
                 while ((line != null) && ( line != "#end dictionary"))
                 {
                     line = read.ReadLine();
